@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class BuildingRenderer
+{
+    public MeshRenderer renderer;
+    public Shader originalShader;
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+using BaseModel;
+using WestController;
+
+public class ClientController : MonoBehaviour
+{
+	void Start ()
+	{
+		
+	}
+	
+	void Update ()
+	{
+       
+       
+	}
+}

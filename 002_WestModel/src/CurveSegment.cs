@@ -1,0 +1,10 @@
+/*
+ * Curved PathSegment whose AddPoints receives point and normal lists and a step count.
+ */
+using System.Collections.Generic;
+using UnityEngine;
+
+public class CurveSegment : PathSegment
+{
+	public override void AddPoints(List<Vector3> points, List<Vector3> normals, int steps) { }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+using BaseModel;
+
+public class DrillModelCommandTransport : BaseModel.IModelCommandTransport
+{
+    protected SignalRClient signalr;
+
+}

@@ -1,0 +1,9 @@
+using System.IO.Compression;
+using UnityEngine;
+
+public class GZip
+{
+    public GZip()
+    {
+    }
+}

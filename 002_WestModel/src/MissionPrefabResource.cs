@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class MissionPrefabResource : ScriptableObject
+{
+    public GameObject prefab;
+}

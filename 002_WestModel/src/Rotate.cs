@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class Rotate : MonoBehaviour
+{
+    void Update()
+    {
+        float dt = Time.deltaTime / Time.timeScale;
+        transform.Rotate(-Vector3.forward, dt * 360 * 10);
+    }
+}

@@ -1,0 +1,30 @@
+using UnityEngine;
+using WestModel;
+
+public class ShopCardDiamond : MonoBehaviour
+{
+    public UILabel topicName;
+    public UILabel diamondAmount;
+    public UILabel amountCost;
+
+    public UISprite diamondSprite;
+    public GUIEventTarget infoButton;
+
+    private int amount;
+
+    public void SetType(StoreKitProduct product, int amount, string spriteName)
+    {
+        this.amount = amount;
+
+        string bgSprite = spriteName;
+
+        topicName.text = Localizer.Localize(bgSprite + "_name");
+        diamondSprite.spriteName = (bgSprite + "_stack");
+        diamondAmount.text = amount.ToString();
+        amountCost.text = product.localizedPriceWithCurrency;
+    }
+
+    public void OnInfoClick(GUIEventTarget eventTarget, string eventType)
+    {
+    }
+}

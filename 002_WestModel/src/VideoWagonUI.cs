@@ -1,0 +1,102 @@
+using DataKeys;
+using System.Collections.Generic;
+using UnityEngine;
+using WestLegend;
+using WestModel;
+
+public class VideoWagonUI : PopupController
+{
+    public GUIEventTarget ClickableDarken;
+
+    public GUIEventTarget ClickableClose;
+
+    public GUIEventTarget ClickableWatchVideo;
+
+    public GUIEventTarget ClickableClaimReward;
+
+    public GameObject VisibleBeforeShow;
+
+    public GameObject VisibleAfterShow;
+
+    public GameObject FrameEffect;
+
+    public float FrameScaleTime;
+
+    public float FadeOutTime;
+
+    public GameObject RecruitCardPrefab;
+
+    public Transform RankingCardContainer;
+
+    [HideInInspector]
+    public VideoWagonView VideoWagon;
+
+    private RecruitCard rankingCard;
+
+    private bool isPlaying;
+
+    private TweenScale scaleTweener;
+
+    private float playStartTime;
+
+    private List<CharacterType> rankingCardTypes;
+
+    protected override void OnOpen()
+    {
+        this.UpdateVisibles();
+        this.scaleTweener = this.FrameEffect.GetComponent<TweenScale>();
+        EventDelegate.Add(this.scaleTweener.onFinished, new EventDelegate.Callback(this.ScaleFinished));
+    }
+
+    protected override void OnClose()
+    {
+        if (this.rankingCard != null)
+        {
+            this.rankingCard.Delete();
+            this.rankingCard = null;
+        }
+    }
+
+    private void OnClickClose(GUIEventTarget target, string eventType)
+    {
+    }
+
+    private void OnWatchVideo(GUIEventTarget target, string eventType)
+    {
+    }
+
+    private void OnClaimReward(GUIEventTarget target, string eventType)
+    {
+    }
+
+    private void OnVideoWatched(bool completely)
+    {
+    }
+
+    private void UpdateVisibles()
+    {
+    }
+
+    private void ScaleFinished()
+    {
+    }
+
+    private void Update()
+    {
+        if (this.isPlaying)
+        {
+            float num = Time.realtimeSinceStartup - this.playStartTime;
+            float num2 = 1f - (this.FadeOutTime - num) / this.FadeOutTime;
+            if (num2 <= 0f)
+            {
+                num2 = 0f;
+            }
+            NGUITools.SetActiveSelf(this.VisibleAfterShow, true);
+            UIWidget[] componentsInChildren = this.VisibleAfterShow.GetComponentsInChildren<UIWidget>(true);
+            for (int i = 0; i < componentsInChildren.Length; i++)
+            {
+                componentsInChildren[i].alpha = num2;
+            }
+        }
+    }
+}

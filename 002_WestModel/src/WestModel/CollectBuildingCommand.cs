@@ -1,0 +1,15 @@
+namespace WestModel
+{
+    public class CollectBuildingCommand : BaseModel.ModelCommand
+    {
+        public CollectBuildingCommand()
+			: base()
+        {
+        }
+
+        public CollectBuildingCommand(BuildingModel building)
+            : base()
+        {
+        }
+    }
+}

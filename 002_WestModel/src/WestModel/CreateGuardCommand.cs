@@ -1,0 +1,21 @@
+namespace WestModel
+{
+    public class CreateGuardCommand : ConsumeCurrencyCommand
+    {
+        private CharacterType characterType = CharacterType._NULL;
+
+
+        public CreateGuardCommand()
+            : base()
+        {
+        }
+
+        public CreateGuardCommand(BuildingModel building)
+            : base(building)
+        {
+            TroopsModel.GuardVersion++;
+        }
+
+        public CharacterType CharacterType { set { this.characterType = value; } }
+    }
+}

@@ -1,0 +1,15 @@
+using BralaTor;
+
+using Newtonsoft.Json;
+
+namespace WestModel
+{
+    public class DamageInfo
+    {
+        public TownObjectModel Target;
+        public int Damage;
+        public TownObjectModel Instigator;
+
+        public DamageInfo(TownObjectModel target, int damage, TownObjectModel instigator) { }
+    }
+}

@@ -1,0 +1,15 @@
+/*
+ * Deck names from Basic up to two premium decks; None is zero.
+ */
+namespace WestModel
+{
+	public enum DeckName
+	{
+		None = 0,
+		Basic = 1,
+		Silver = 2,
+		Gold = 3,
+		Premium1 = 4,
+		Premium2 = 5
+	}
+}

@@ -1,0 +1,22 @@
+using BaseModel;
+using ModelManager;
+using MATHelper;
+
+namespace WestModel
+{
+public class DrillModelCommandRespond : BaseModel.ModelCommandRespond
+{
+	public DrillModelCommandRespond() : base()
+	{
+	}
+
+    public DrillModelCommandRespond(BaseModel.ModelCommand command, DrillModelResult result)
+        : base(command, result)
+	{
+        if (result.HasString())
+        {
+            WsDebug.DebugClientError("Error. " + command.CommandName + " returned an error:" + result.ErrorString);
+        }
+    }
+}
+}

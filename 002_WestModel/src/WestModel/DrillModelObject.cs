@@ -1,0 +1,11 @@
+using BaseModel;
+
+namespace WestModel
+{
+	public abstract class DrillModelObject : ModelObject
+	{
+		protected DrillModelObject()
+		{
+		}
+	}
+}

@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using BaseModel;
+using MATHelper;
+
+namespace WestModel
+{
+    public class EndVisitCommand : BaseModel.ModelCommand
+    {
+        public Dictionary<string, string> MessageTranslations;
+        public Dictionary<string, string> HealingMessageTranslations;
+        public ClientResult ClientResult;
+        public List<CharacterType> ClientInjured;
+
+
+        public EndVisitCommand()
+            : base()
+        {
+        }
+    }
+}

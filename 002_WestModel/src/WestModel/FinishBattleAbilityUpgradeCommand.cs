@@ -1,0 +1,16 @@
+namespace WestModel
+{
+    public class FinishBattleAbilityUpgradeCommand : ConsumeCurrencyCommand
+    {
+        public FinishBattleAbilityUpgradeCommand()
+			: base()
+        {
+        }
+
+		public FinishBattleAbilityUpgradeCommand(BattleAbilityModel ability)
+            : base(ability)
+        {
+            ability.ResetTimer();
+        }
+    }
+}

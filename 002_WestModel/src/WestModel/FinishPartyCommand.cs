@@ -1,0 +1,20 @@
+namespace WestModel
+{
+	public class FinishPartyCommand : ConsumeCurrencyCommand
+	{
+		private CharacterType characterType = CharacterType._NULL;
+
+
+		public FinishPartyCommand()
+			:base()
+		{
+		}
+
+		public FinishPartyCommand(TroopsModel troops)
+			:base(troops)
+		{
+		}
+			
+		public CharacterType CharacterType { set { this.characterType = value; } }
+	}
+}

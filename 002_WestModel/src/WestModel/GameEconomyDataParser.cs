@@ -1,0 +1,11 @@
+using BaseModel;
+using UnityEngine;
+
+namespace WestModel
+{
+    public class GameEconomyDataParser : IGedParser
+    {
+        public GameEconomyDataParser () : base()
+        {}
+    }
+}

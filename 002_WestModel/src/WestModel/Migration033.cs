@@ -1,0 +1,13 @@
+using BaseModel;
+
+namespace WestModel
+{
+	public class Migration033 : DrillModelMigration
+	{
+		public Migration033()
+		{
+		}
+		
+		
+	}
+}

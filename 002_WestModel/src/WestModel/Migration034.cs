@@ -1,0 +1,11 @@
+using BaseModel;
+
+namespace WestModel
+{
+	public class Migration034 : DrillModelMigration
+	{
+		public Migration034()
+		{			
+		}		
+	}
+}

@@ -1,0 +1,10 @@
+using BaseModel;
+
+namespace WestModel
+{
+	public class Migration0410 : DrillModelMigration
+	{
+		public Migration0410()
+		{}
+	}
+}

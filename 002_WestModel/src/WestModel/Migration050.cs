@@ -1,0 +1,11 @@
+using BaseModel;
+
+namespace WestModel
+{
+	public class Migration050 : DrillModelMigration
+	{
+		public Migration050()
+		{		
+		}
+	}
+}

@@ -1,0 +1,11 @@
+using BaseModel;
+
+namespace WestModel
+{
+	public class Migration051 : DrillModelMigration
+	{
+		public Migration051()
+		{
+		}
+	}
+}

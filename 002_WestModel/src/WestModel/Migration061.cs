@@ -1,0 +1,11 @@
+using BaseModel;
+
+namespace WestModel
+{
+	public class Migration061 : DrillModelMigration
+	{
+		public Migration061()
+		{
+		}
+	}
+}

@@ -1,0 +1,11 @@
+using BaseModel;
+
+namespace WestModel
+{
+	public class Migration062 : DrillModelMigration
+	{
+		public Migration062()
+		{
+		}
+	}
+}

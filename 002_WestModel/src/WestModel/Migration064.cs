@@ -1,0 +1,9 @@
+namespace WestModel
+{
+	public class Migration064 : DrillModelMigration
+	{
+		public Migration064()
+		{	
+		}	
+	}
+}

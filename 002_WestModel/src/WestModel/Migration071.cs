@@ -1,0 +1,11 @@
+using BaseModel;
+
+namespace WestModel
+{
+	public class Migration071 : DrillModelMigration
+	{
+		public Migration071()
+		{
+		}
+	}
+}

@@ -1,0 +1,15 @@
+namespace WestModel
+{
+    public class VegetationRemoveCommand : ConsumeCurrencyCommand
+    {
+        public VegetationRemoveCommand()
+			: base()
+        {
+        }
+
+        public VegetationRemoveCommand(VegetationModel vegetation)
+            : base(vegetation)
+        {
+        }
+    }
+}

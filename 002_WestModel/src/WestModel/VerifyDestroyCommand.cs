@@ -1,0 +1,15 @@
+namespace WestModel
+{
+    public class VerifyDestroyCommand : BaseModel.ModelCommand
+    {
+        public VerifyDestroyCommand()
+			: base()
+        {
+        }
+
+        public VerifyDestroyCommand(TownObjectModel townObject)
+			: base()
+        {
+        }
+    }
+}
