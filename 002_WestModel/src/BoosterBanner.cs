@@ -9,6 +9,9 @@ public class BoosterBanner : MonoBehaviour
     public string DrawExtraName;
     public string ExtraCardName;
     public UILabel title;
+    public System.Collections.Generic.List<string> DrawAmountBGSpriteNames = new System.Collections.Generic.List<string> { "drawAmountBG_1", "drawAmountBG_2", "drawAmountBG_3" };
+
+    public bool Available { get { return gameObject.activeSelf; } }
 
     public BoosterBanner()
     {
@@ -29,4 +32,11 @@ public class BoosterBanner : MonoBehaviour
     public void SetContent(BoosterType type)
     {
     }
+
+    public void SetAvailable(bool available) { gameObject.SetActive(available); }
+    public void show() { SetAvailable(true); }
+    public void hide() { SetAvailable(false); }
+    public void DestroyReference() { Destroy(gameObject); }
+    public BoosterModelAccess getModel() { return new BoosterModelAccess((DrillModel)StateManager.instance.Model.GetModelObject("drill")); }
+    public void SetBoosterSprite(UISprite sprite, string boosterId) { sprite.spriteName = (boosterId == RecruitModel.BOOSTER_CRYSTAL_BALL ? ExtraCardName : DrawExtraName) ?? boosterId; }
 }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using BaseModel;
-using WestController;
 
 public class ClientController : MonoBehaviour
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using WestModel;
-using WestController;
 
 /**
  * Initial animation of Character (sprite) deploying to Troop Queue slot

@@ -124,7 +124,7 @@ public partial class RecruitChoose : GUIController
     private bool CooldownPositionSet;
     private bool updatingPositions;
     private WestModel.DrillDecks drillDecks;
-    private WestModel.Recruit recruitModel;
+    private WestModel.RecruitModel recruitModel;
     private WestModel.DrillModel drillModel;
     private WestModel.TownModel townModel;
 
@@ -138,7 +138,7 @@ public partial class RecruitChoose : GUIController
     protected override void Start()
     {
         drillModel = (WestModel.DrillModel)BaseModel.GetModelObject("drill");
-        recruitModel = (WestModel.Recruit)BaseModel.GetModelObject("recruit");
+        recruitModel = (WestModel.RecruitModel)BaseModel.GetModelObject("recruit");
         townModel = (WestModel.TownModel)BaseModel.GetModelObject("town");
 
         currentDrawStage = recruitModel.HasInitialDrawHappened ? DrawStage.Select : DrawStage.ExtraDrawsOpen;
@@ -437,19 +437,19 @@ public partial class RecruitChoose : GUIController
 
                 switch (deckName)
                 {
-                    case DeckName.pmBasicDeck:
+                    case DeckName.Basic:
                         instance = DeckStandardHolder.AddChildFromPrefab(DeckPrefab);
                         decks.Add(new CardBox(instance, deckName));
                         decks.Last().cardHolder = DeckStandardHolder;
                         SetPremiumDeckAnim();
                         break;
-                    case DeckName.pmSilverDeck:
+                    case DeckName.Silver:
                         instance = DeckSilverHolder.AddChildFromPrefab(DeckPrefab);
                         decks.Add(new CardBox(instance, deckName));
                         decks.Last().cardHolder = DeckSilverHolder;
                         SetPremiumDeckAnim();
                         break;
-                    case DeckName.pmGoldDeck:
+                    case DeckName.Gold:
                         instance = DeckPremiumHolder.AddChildFromPrefab(DeckPrefab);
                         decks.Add(new CardBox(instance, deckName));
                         decks.Last().cardHolder = DeckPremiumHolder;
@@ -498,12 +498,12 @@ public partial class RecruitChoose : GUIController
     {
         StandardName.text = drillDecks.Decks[0].Title;
         StandardAmount.text = new string('x', drillDecks.Decks[0].CardCount);
-        int silverDecksCount = drillDecks.Decks.Count(deck => (deck.Name == DeckName.spDeck || deck.Name == DeckName.pmSilverDeck)) - 1;
+        int silverDecksCount = drillDecks.Decks.Count(deck => (deck.Name == DeckName.spDeck || deck.Name == DeckName.Silver)) - 1;
         SilverAmount.text = '+' + silverDecksCount.ToString() + 'x';
-        SilverName.text = (silverDecksCount < 1) ? " " : drillDecks.Decks.First(deck => (deck.Name == DeckName.spDeck || deck.Name == DeckName.pmSilverDeck)).Title;
-        int premiumDecksCount = drillDecks.Decks.Count(deck => (deck.Name == DeckName.pmGoldDeck)) - 1;
+        SilverName.text = (silverDecksCount < 1) ? " " : drillDecks.Decks.First(deck => (deck.Name == DeckName.spDeck || deck.Name == DeckName.Silver)).Title;
+        int premiumDecksCount = drillDecks.Decks.Count(deck => (deck.Name == DeckName.Gold)) - 1;
         PremiumAmount.text = '+' + premiumDecksCount.ToString() + 'x';
-        PremiumName.text = (premiumDecksCount < 1) ? " " : drillDecks.Decks.First(deck => (deck.Name == DeckName.pmGoldDeck)).Title;
+        PremiumName.text = (premiumDecksCount < 1) ? " " : drillDecks.Decks.First(deck => (deck.Name == DeckName.Gold)).Title;
 
         if (townModel.Recruit == null || townModel.Recruit.Id < 1)
         {

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Facebook.MiniJSON;
 
 public class SettingsMenu : PopupController
 {
@@ -232,5 +231,11 @@ public class SettingsMenu : PopupController
     private void OpenURL(string URL)
     {
         Application.OpenURL(URL);
+    }
+
+    private void LoginProcessAndroid(string token)
+    {
+        if (!string.IsNullOrEmpty(token))
+            Game.Instance.SocialServiceManager.GetService(SocialServiceType.Facebook).Login(null);
     }
 }

@@ -70,6 +70,6 @@ public class ShopCard : MonoBehaviour
 
     public void OnInfoClick(GUIEventTarget eventTarget, string eventType)
     {
-        GUIMain.GetSidePanel().OpenShop(buildingType);
+        GUIMain.Instance.GetSidePanel().OpenShop(buildingType);
     }
 }

@@ -1,7 +1,6 @@
 using System.Xml.Serialization;
 using UnityEngine;
 using WestModel;
-using Environment = WestModel.Environment;
 
 // for editor
 public class MissionTroop

@@ -4,7 +4,6 @@
  * queued character stay out of JSON. IComparable lets CoctailSort order lists of cards.
  */
 using System;
-using CardV2SystemSpace;
 
 public partial class TroopCard : System.IComparable<TroopCard>
 {

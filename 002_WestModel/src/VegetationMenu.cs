@@ -1,6 +1,4 @@
-using DataKeys;
 using UnityEngine;
-using WestLegend;
 using WestModel;
 
 public class VegetationMenu : GUIController

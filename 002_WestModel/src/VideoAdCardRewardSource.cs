@@ -1,4 +1,3 @@
-using WestLegend;
 using WestModel;
 
 public class VideoAdCardRewardSource : ICardRewardSource

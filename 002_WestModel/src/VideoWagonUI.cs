@@ -1,7 +1,5 @@
-using DataKeys;
 using System.Collections.Generic;
 using UnityEngine;
-using WestLegend;
 using WestModel;
 
 public class VideoWagonUI : PopupController

@@ -49,6 +49,7 @@ namespace WestModel
 		OutlawSheriffBuilding = 34,
 		OutlawDeputyBuilding = 35,
 		OutlawDynamiteLadyBuilding = 36,
-		OutlawPinkertonAgentBuilding = 37
+		OutlawPinkertonAgentBuilding = 37,
+		GUARD_RAIL = 38
 	}
 }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ValdeVio.DataStructures;
 
 namespace WestModel
 {
@@ -26,6 +25,10 @@ namespace WestModel
 		private float _minAttackRange;
 		
 		public ControllerLogic(CharacterControllerModel controller)
+		{
+		}
+
+		protected ControllerLogic()
 		{
 		}
 		

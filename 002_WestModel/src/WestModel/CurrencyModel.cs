@@ -1,7 +1,6 @@
 using System;
 using BaseModel;
 using UnityEngine;
-using ValdeVio.DataStructures;
 
 namespace WestModel
 {
@@ -23,7 +22,9 @@ namespace WestModel
 		
 		private int _value;
 		public int Value {
+			get { return _value; }
 			set {
+				_value = value;
 			}
 		}
 
@@ -39,6 +40,7 @@ namespace WestModel
 
 		public void SetValue( int value )
 		{
+			_value = value;
 		}
 		
 		public void Add( int amount, bool allowOverflow = false)
@@ -51,6 +53,7 @@ namespace WestModel
 
 		public void Subtract( int amount )
 		{
+			_value -= amount;
 		}
 	}
 }

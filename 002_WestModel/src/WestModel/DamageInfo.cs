@@ -1,4 +1,3 @@
-using BralaTor;
 
 using Newtonsoft.Json;
 

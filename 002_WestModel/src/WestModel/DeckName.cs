@@ -10,6 +10,13 @@ namespace WestModel
 		Silver = 2,
 		Gold = 3,
 		Premium1 = 4,
-		Premium2 = 5
+		Premium2 = 5,
+		CommonDeck = 6,
+		RareDeck = 7,
+		EpicDeck = 8,
+		LegendaryDeck = 9,
+		MoonShard = 10,
+		SunShard = 11,
+		spDeck = 12
 	}
 }

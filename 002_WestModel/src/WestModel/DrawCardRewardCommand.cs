@@ -2,7 +2,7 @@ namespace WestModel
 {
     public class DrawCardRewardCommand : BaseModel.ModelCommand
     {
-        private RecruitModel.DrawDeckType deckType = RecruitModel.DrawDeckType.Default;
+        private RecruitModel.DrawDeckType deckType = RecruitModel.DrawDeckType.None;
 
         public int DrawCount = 0;
 

@@ -1,6 +1,4 @@
 using BaseModel;
-using ModelManager;
-using MATHelper;
 
 namespace WestModel
 {
@@ -15,7 +13,7 @@ public class DrillModelCommandRespond : BaseModel.ModelCommandRespond
 	{
         if (result.HasString())
         {
-            WsDebug.DebugClientError("Error. " + command.CommandName + " returned an error:" + result.ErrorString);
+            WsDebug.DebugClientError("Error. " + command.CommandName + " returned an error:" + result.ToString());
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using BaseModel;
 using UnityEngine;
-using ValdeVio.DataStructures;
 
 namespace WestModel
 {

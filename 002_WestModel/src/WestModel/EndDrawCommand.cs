@@ -18,7 +18,7 @@ namespace WestModel
         {
             recruit.DrawCardId = "";
             recruit.DrawMessageName = "";
-            recruit.DrawDeckType = RecruitModel.DrawDeckType.Default;
+            recruit.CurrentDrawDeckType = RecruitModel.DrawDeckType.None;
 
             recruit.DrawCandidates.Clear();
             foreach (RecruitModel.DeckSlot deck in recruit.Decks)

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using BaseModel;
-using MATHelper;
 
 namespace WestModel
 {

@@ -2,7 +2,7 @@ namespace WestModel
 {
 	public class FinishPartyCommand : ConsumeCurrencyCommand
 	{
-		private CharacterType characterType = CharacterType._NULL;
+		private CharacterType characterType = CharacterType.None;
 
 
 		public FinishPartyCommand()

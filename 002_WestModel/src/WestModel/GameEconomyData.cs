@@ -2,13 +2,30 @@ using System;
 using UnityEngine;
 using System.Collections.Generic;
 
-using ValdeVio.DataStructures;
 
 
 namespace WestModel
 {
 	public class GameEconomyData : BaseModel.IGameEconomyData
 	{		
+		public static int CheckInterval = 60, RaidTimeOut = 180, RaidCoinsPerLevel = 50, RaidGoodsPerLevel = 30;
+		public static int DiamondMinAmount = 1, DiamondMaxAmount = 5, DiamondMaxClouldAmount = 3;
+		public static long TickInterval = DrillModelManager.TickLength;
+		public static long DiamondMinTime = 1800000, DiamondMaxTime = 3600000, OpponentMinTime = 600000, OpponentMaxTime = 1200000;
+		public static long ProspectorMinTime = 900000, ProspectorMaxTime = 1800000, FarmMinTime = 900000, FarmMaxTime = 1800000;
+		public static float MapTilesPerCloud = 0.25f;
+
+		public int Coins, Goods, Diamonds;
+
+		public GameEconomyData() {}
+
+		public GameEconomyData(int coins, int goods, int diamonds)
+		{
+			Coins = coins;
+			Goods = goods;
+			Diamonds = diamonds;
+		}
+
 		int _version;
 		public int Version 
 		{

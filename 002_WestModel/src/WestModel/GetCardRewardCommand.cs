@@ -6,7 +6,7 @@ namespace WestModel
     {
         private string cardId = null;
         private bool diamondsAsBought = false;
-        private CardSource cardSource = CardSource.NONE;
+        private CardSource cardSource = CardSource.None;
 
 
         public GetCardRewardCommand()

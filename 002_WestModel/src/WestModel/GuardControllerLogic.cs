@@ -1,5 +1,4 @@
 using UnityEngine;
-using ValdeVio.DataStructures;
 
 
 namespace WestModel

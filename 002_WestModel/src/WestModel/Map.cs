@@ -78,6 +78,7 @@ namespace WestModel
     {
         public float x;
         public float y;
+        public static readonly GridPosition Invalid = new GridPosition(-1, -1);
 
         public GridPosition()
         {

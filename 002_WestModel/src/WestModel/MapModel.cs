@@ -72,6 +72,10 @@ namespace WestModel
 
         private long pendingTick;
 
+        private MapState state;
+
+        public enum MapState { Default, DefaultRaid, Looting, Raid }
+
         public MapModel() : base()
         {
         }
@@ -392,6 +396,8 @@ namespace WestModel
             }
         }
 
+        public MapState State { get { return state; } set { MapState oldValue = state; state = value; NotifyChange("State", oldValue); } }
+
         public void SetPlayer(PlayerModel player)
         {
             Player = player;
@@ -431,7 +437,7 @@ namespace WestModel
                         for (int xIndex = Player.Town.XIndex - 1; xIndex <= Player.Town.XIndex + 1; xIndex++) {
                             if (xIndex >= 0 && xIndex <= SizeX - 1) {
                                 for (int yIndex = Player.Town.YIndex - 1; yIndex <= Player.Town.YIndex + 1; yIndex++) {
-                                    if (yIndex >= 0 && yIndex <= SizeY - 1 && mapTileArray[xIndex, yIndex].TileType == MapTileType.Cloud) {
+                                    if (yIndex >= 0 && yIndex <= SizeY - 1 && mapTileArray[xIndex, yIndex].TileType == MapTileType.Unrevealed) {
                                         amount++;
                                     }
                                 }
@@ -478,14 +484,13 @@ namespace WestModel
 
                 foreach (int usedSpawnPoint in usedSpawnPoints) {
                     MapTile cloud = mapTiles[usedSpawnPoint];
-                    if (cloud.TileType == MapTileType.Cloud && !cloud.CardMission) {
+                    if (cloud.TileType == MapTileType.Unrevealed && !cloud.CardMission) {
                         validTiles.Add(cloud);
                     }
                 }
                 if (validTiles.Count > 0) {
                     MapTile validTile = validTiles [random.Next(0, validTiles.Count - 1)];
                     validTile.SetDiamondAmount(Math.Min(GameEconomyData.DiamondMinAmount + random.Next(GameEconomyData.DiamondMaxAmount - GameEconomyData.DiamondMinAmount), GameEconomyData.DiamondMaxAmount));
-                    spawnedDiamondsAmount++;
                     if (GameEconomyData.DiamondMaxAmount == spawnedDiamondsAmount) {
                         CurrentDiamondTime = -1;
                     }
@@ -512,11 +517,10 @@ namespace WestModel
                 List<int> possibleRespawnTiles = new List<int>();
                 for (int i = 0; i < respawnedTiles.Count; i++) {
                     int respawnTimestamp = respawnedTiles [i];
-                    if (respawnTimestamp <= currentTime) {
-                        if (mapTiles [respawnedTiles [i]].TileType == MapTileType.Opponent) {
-                            possibleRespawnTiles.Add(respawnedTiles[i]);
-                            respawnedTiles.RemoveAt(i);
-                            i--;
+                    if (respawnTimestamp > 0 && respawnTimestamp <= currentTime) {
+                        if (mapTiles [usedSpawnPoints [i]].TileType == MapTileType.PlayerOpponent) {
+                            possibleRespawnTiles.Add(usedSpawnPoints[i]);
+                            respawnedTiles[i] = 0;
                         }
                     }
                 }
@@ -599,7 +603,7 @@ namespace WestModel
                                     tile.SetTileType(MapTileType.Farm);
                                     break;
                                 case MissionType.Opponent:
-                                    tile.SetTileType(MapTileType.Opponent);
+                                    tile.SetTileType(MapTileType.PlayerOpponent);
                                     tile.Level = Player.Level;
                                     tile.SetPlayerOpponent(PlayerOpponent.generatePlayerOpponent(Player, random, tile));
                                     break;
@@ -745,7 +749,7 @@ namespace WestModel
         {
             List<MapTile> freeTiles = new List<MapTile>();
             int center = SizeX * CenterY + CenterX;
-            var CurrentZone = Logic.MapLogic.UndergroundZones [RevealGroupId];
+            var CurrentZone = Logic.MapLogic.UndergroundZones [RevealGroupId % 4];
             for (int i = CurrentZone.Left; i < CurrentZone.Right; i++) {
                 TryAddTile(center + i * SizeX - 2, CurrentZone.Left, freeTiles, 1, ponyLevel);
                 TryAddTile(center + i * SizeX - 1, CurrentZone.Left, freeTiles, 1, ponyLevel);
@@ -766,7 +770,8 @@ namespace WestModel
                 current++;
             }
             for (int i = CurrentZone.Left + 1; i < CurrentZone.Right - 2; i++) {
-                CalculateClouds(freeTiles.GetRange(i * CurrentZone.Right - CurrentZone.Left - 3, CurrentZone.Right - CurrentZone.Left - 2));
+                int width = CurrentZone.Right - CurrentZone.Left - 2, start = Math.Min((i - CurrentZone.Left - 1) * width, freeTiles.Count);
+                CalculateClouds(freeTiles.GetRange(start, Math.Min(width, freeTiles.Count - start)));
             }
             Reveal(freeTiles);
         }
@@ -787,7 +792,7 @@ namespace WestModel
                     continue;
                 }
                 if (availableTiles[i].TileType == MapTileType.Empty) {
-                    availableTiles[i].SetTileTypeNoNotify(MapTileType.Cloud);
+                    availableTiles[i].SetTileTypeNoNotify(MapTileType.Unrevealed);
                     cloudsPlaced++;
                 }
             }
@@ -796,13 +801,14 @@ namespace WestModel
         /// <summary>
         /// adds a tile to a pool of known undiscoverd tiles
         /// </summary>
-        /// <param name="x">The x coordinate.</param>
-        /// <param name="y">The y coordinate.</param>
+        /// <param name="index">The map index (SizeX * y + x).</param>
+        /// <param name="zone">The underground zone bound the caller works on.</param>
         /// <param name="freeTiles">Free tiles.</param>
         /// <param name="revealGroupId">the group id so that the tiles can be retrieved the next 
         /// time if they dont have a used spawn point assigned</param>
-        public void TryAddTile(int x, int y, List<MapTile> freeTiles, int revealGroupId = -1, int ponyLevel = -1)
+        public void TryAddTile(int index, int zone, List<MapTile> freeTiles, int revealGroupId = -1, int ponyLevel = -1)
         {
+            int x = index % SizeX, y = index / SizeX;
             if (x >= SizeX || x < 0 || y >= SizeY || y < 0) {
                 return;
             }
@@ -854,10 +860,10 @@ namespace WestModel
                 if (tile.TileType != MapTileType.Empty) {
                     currentLandAmount++;
                 }
-                if (tile.TileType == MapTileType.Empty || tile.TileType == MapTileType.Cloud) {
+                if (tile.TileType == MapTileType.Empty || tile.TileType == MapTileType.Unrevealed) {
                     tile.MarkRevealable(revealGroupId);
                 }
-                if (tile.TileType == MapTileType.Bounty) {
+                if (tile.TileType == MapTileType.DeadOrAlive) {
                     BountyProgress = currentLandAmount % 10;
                 }
                 if (tile.TileType == MapTileType.Diamond) {
@@ -872,6 +878,7 @@ namespace WestModel
         public override void Initialize()
         {
             availableTiles = new List<MapTile>();
+            random = random ?? new ModelRandom(123);
             rangeLevel = 3;
             if (DrillApp.LaunchData.LaunchType == LogicData.AppLaunchType.BeatReminder) {
                 OpenedLandsAmount = new[] { 0, 8, 8, 0 };

@@ -329,9 +329,10 @@ namespace WestModel
             mapModel.MapTileArray [(int)locX, (int)locY] = this;
             int index = mapModel.UsedSpawnPoints.IndexOf(((int)locY) * mapModel.SizeX + ((int)locX));
             int offSet = (int)(TimeUtils.CurrentTime - lastUpdated);
-            mapModel.RespawnedTiles.Insert(index, TimeUtils.CurrentTime + 20 * 60 - offSet);
+            while (mapModel.RespawnedTiles.Count <= index) mapModel.RespawnedTiles.Add(0);
+            mapModel.RespawnedTiles[index] = TimeUtils.CurrentTime + 20 * 60 - offSet;
             ChangeTimeStamp = TimeUtils.CurrentTime;
-            tileType = MapTileType.Opponent;
+            tileType = MapTileType.PlayerOpponent;
         }
     }
 }

@@ -26,6 +26,10 @@ namespace WestModel
 		PlayerOpponent = 13,
 		Empty = 14,
 		Unused = 15,
-		Diamond = 16
+		Diamond = 16,
+		Instant = 17,
+		PvEMission = 18,
+		Random = 19,
+		Train = 20
 	}
 }

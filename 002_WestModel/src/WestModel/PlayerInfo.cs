@@ -32,6 +32,7 @@ namespace WestModel
 		{
 			set
 			{
+				name = value;
 			}
 		}
 		
@@ -46,6 +47,7 @@ namespace WestModel
 		{
 			set
 			{
+				score = value;
 			}
 		}
 
@@ -58,8 +60,10 @@ namespace WestModel
 		
 		public int Level
 		{
+			get { return level; }
 			set
 			{
+				level = value;
 			}
 		}
 		
@@ -67,7 +71,16 @@ namespace WestModel
 		{
 			set
 			{
+				hashedId = value;
 			}
+		}
+
+		public void ApplyOpponent(OpponentInfo opponentInfo)
+		{
+			name = opponentInfo.Name;
+			score = opponentInfo.Score;
+			level = opponentInfo.Level;
+			hashedId = opponentInfo.HashedId;
 		}
 	}
 }

@@ -150,8 +150,10 @@ namespace WestModel
 
 		public int Level
 		{
+			get { return level; }
 			set
 			{
+				level = value;
 			}
 		}
 
@@ -178,29 +180,37 @@ namespace WestModel
 	
 		public CurrencyModel Coins
 		{
+			get { return coins; }
 			set
 			{
+				coins = value;
 			}
 		}
 	
 		public CurrencyModel Goods
 		{
+			get { return goods; }
 			set
 			{
+				goods = value;
 			}
 		}
 		
 		public CurrencyModel Diamonds
 		{
+			get { return diamonds; }
 			set
 			{
+				diamonds = value;
 			}
 		}
 	
 		public TownModel Town
 		{
+			get { return town; }
 			set
 			{
+				town = value;
 			}
 		}
 	
@@ -245,8 +255,10 @@ namespace WestModel
 		/// </summary>
 		public List<RaidResultData> RaidResults
 		{
+			get { return raidResults; }
 			set
 			{
+				raidResults = value;
 			}
 		}
 
@@ -364,6 +376,23 @@ namespace WestModel
             {
             }
         }
+
+		public AllianceState Alliance { get; set; }
+		public CardAttributesState CardAttributes { get; } = new CardAttributesState();
+		public LanguageConfigState LanguageConfig { get; } = new LanguageConfigState();
+		public GameTimer LastVideoAdReward { get; } = new GameTimer();
+		public GameTimer LastVideoAdWatch { get; } = new GameTimer();
+		public bool VideoAdRewardAvailable { get; set; }
+		public RaidRewardState RaidReward { get; } = new RaidRewardState();
+		public UnlockedMissionCollection UnlockedMissions { get; } = new UnlockedMissionCollection();
+		public int PveLevel { get; set; } = 1;
+		public int TrainLevel { get; set; } = 1;
+
+		public void SetRaidResultsViewed()
+		{
+			foreach (RaidResultData result in raidResults)
+				result.Viewed = true;
+		}
 
 		public override void Initialize ()
 		{

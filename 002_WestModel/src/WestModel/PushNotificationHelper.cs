@@ -8,7 +8,6 @@
  */
 using BaseModel;
 using System.Collections.Generic;
-using Utils;
 using WestModel;
 
 namespace WestModel

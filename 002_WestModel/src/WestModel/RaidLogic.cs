@@ -9,9 +9,6 @@ using System.Collections.Generic;
 using BaseModel;
 using UnityEngine;
 using WestModel;
-using SimpleJSON;
-using GovernmentEntities;
-using Utils;
 
 namespace WestModel
 {

@@ -71,6 +71,9 @@ namespace WestModel
 		public bool IsPVE;
         public bool CardMission;
         public bool ShieldActive;
+		public bool Viewed;
+		public Dictionary<string, int> BonusRewards;
+		public RewardAdapterData RewardData;
 		
 		public RaidResultData()
 		{

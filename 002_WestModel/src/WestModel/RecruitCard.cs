@@ -7,8 +7,8 @@ namespace WestModel
     {
         #region Model Properties
         
-        public string CardId { set { } }
-        public int Count { set { } }
+        public string CardId { get { return cardId; } set { cardId = value; } }
+        public int Count { get { return count; } set { count = value; } }
         
         [JsonIgnore] public CardData CardData { set { } }
         #endregion

@@ -10,9 +10,10 @@ namespace WestModel
         {
         }
 
-        public SetRaidResultAsViewedCommand(PlayerModel player)
+        public SetRaidResultAsViewedCommand(PlayerModel player, RaidResultData raidResult = null)
             : base(player)
         {
+            raidResultData = raidResult;
             int index = player.RaidResults.IndexOf(raidResultData);
 
             if (index >= 0)

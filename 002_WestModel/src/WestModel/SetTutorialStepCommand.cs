@@ -33,15 +33,15 @@ namespace WestModel
             DeploymentPointsCompleted = tutorial.DeploymentPointsCompleted;
             CampsCompleted = tutorial.CampsCompleted;
             PremiumDeckCompleted = tutorial.PremiumDeckCompleted;
-            InPremiumDeck = tutorial.InPremiumDeck;
+            InPremiumDeck = tutorial.InPremium;
             RallyCompleted = tutorial.RallyCompleted;
             PonyExpressCompleted = tutorial.PonyExpressCompleted;
             FortRemindedSession = tutorial.FortRemindedSession;
             PonyRemindedSession = tutorial.PonyRemindedSession;
             MergeAllowed = tutorial.MergeAllowed;
             PVPIntroduced = tutorial.PVPIntroduced;
-            MergeWarning = tutorial.MergeWarning;
-            IntroduceTownRaided = tutorial.IntroduceTownRaided;
+            MergeWarning = tutorial.MergeWarningCompleted;
+            IntroduceTownRaided = tutorial.TownRaidIntroduced;
         }
     }
 }

@@ -3,7 +3,7 @@ namespace WestModel
     public class SpawnCharacterCommand : BaseModel.ModelCommand
     {
         private GridPosition gridPosition = new GridPosition(-1, -1);
-        private CharacterType characterType = CharacterType._NULL;
+        private CharacterType characterType = CharacterType.None;
         private int level = -1;
         private bool attacker = false;
         private bool disableDamage = false;

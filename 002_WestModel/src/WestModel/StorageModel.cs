@@ -8,9 +8,9 @@ namespace WestModel
     {
         #region Model Properties
 
-        public CurrencyType Type { set { } }
-        public int Amount { set { } }
-        public int Capacity { set { } }
+        public CurrencyType Type { get { return type; } set { type = value; } }
+        public int Amount { get { return amount; } set { amount = value; } }
+        public int Capacity { get { return capacity; } set { capacity = value; } }
 
         [JsonIgnore] public int Loot { protected set; get; }
         [JsonIgnore] public int Looted { protected set; get; }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using BralaTor;
+using BaseModel;
 
 using Newtonsoft.Json;
 
@@ -212,6 +212,10 @@ namespace WestModel
 
     public class TownModel : DrillModelObject
     {
+        public const string ADD_RECRUIT = "AddRecruit";
+
+        public static int BuildingsVersion;
+
         #region Online properties
 
         public long DeploymentStartedTime;
@@ -333,13 +337,25 @@ namespace WestModel
         public BuildingModel GuardBuilding { protected set; get; }
 
         [JsonIgnore]
-        public bool InRaid { set {} }
+        public bool InRaid { get { return inRaid; } set { inRaid = value; } }
 
         [JsonIgnore]
         public bool DestroyDefender { set {} }
         
         [JsonIgnore]
         public bool HasBeenRaidedSinceLastLogin { set {} }
+
+        private RecruitBuildingInfo recruit;
+
+        public RecruitBuildingInfo Recruit { get { return recruit; } set { recruit = value; NotifyChange(ADD_RECRUIT, value); } }
+
+        public string CurrentMissionId { get; set; } = "NONE";
+
+        public int HighestBuildingLevelOnMap { get; set; } = 1;
+
+        public int XIndex { get; set; }
+
+        public int YIndex { get; set; }
         #endregion
         #region Constructors
 
@@ -397,6 +413,18 @@ namespace WestModel
 
 
         public void DestroyBuildings() {}
+
+        public RewardData GetRaidReward(int playerLevel, int tileLevel)
+        {
+            int level = tileLevel > 0 ? tileLevel : Math.Max(1, playerLevel);
+            int coins = GameEconomyData.RaidCoinsPerLevel * level, goods = GameEconomyData.RaidGoodsPerLevel * level;
+            RewardData data = new RewardData();
+            data.BonusRewards = new Dictionary<string, int> { { "", coins + goods }, { "Coins", coins }, { "Goods", goods } };
+            data.RewardData = new RewardAdapterData();
+            data.RewardData.AdapterType = new List<MapTileType> { MapTileType.PlayerOpponent };
+            data.RewardData.Params = new Dictionary<string, object> { { "AdapterType", "BATTLE" }, { "Coins", coins }, { "Goods", goods }, { "Level", level } };
+            return data;
+        }
         #endregion
         #region Interface methods
 
@@ -493,7 +521,7 @@ namespace WestModel
    
         private void SetAttackersMoving()
         {
-            SetAttackerState(Characters, CharacterState.Moving);
+            SetAttackerState(Characters, CharacterState.Move);
         }
 
         private void SetAttackersIdle()

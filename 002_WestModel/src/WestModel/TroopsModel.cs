@@ -26,6 +26,7 @@ namespace WestModel
         private List<TroopCard> healingQueue;
         private List<TroopCard> defenders;
         private PlayerModel player;
+        public static int GuardVersion;
 
         public TroopsModel() {
         }

@@ -1,12 +1,11 @@
 /*
  * Records tutorial progress for one player: a numeric step, a separate string step for analytics,
  * a completion or introduction flag for each feature, and two int counters for fort and pony
- * reminders. Every property is write-only. PonyExpressStarted and Player carry JsonIgnore, so
+ * reminders. The progress properties read back what was set. PonyExpressStarted and Player carry JsonIgnore, so
  * Newtonsoft never binds them; all the other properties are left unmarked. The flags are
  * independent booleans, so any mix of completed features can be stored, and the step is held apart
  * from them.
  */
-using CardV2SystemSpace;
 
 namespace WestModel
 {
@@ -33,48 +32,48 @@ namespace WestModel
         }
 
         public int Step {
-            set {
-            }
+            get { return step; }
+            set { step = value; }
         }
 
         public string AnalyticsStep {
-            set {
-            }
+            get { return analyticsStep; }
+            set { analyticsStep = value; }
         }
 
         public bool PVECompleted {
-            set {
-            }
+            get { return pveCompleted; }
+            set { pveCompleted = value; }
         }
 
         public bool PVPIntroduced {
-            set {
-            }
+            get { return pvpIntroduced; }
+            set { pvpIntroduced = value; }
         }
 
         public bool DeploymentPointsCompleted {
-            set {
-            }
+            get { return deploymentPointsCompleted; }
+            set { deploymentPointsCompleted = value; }
         }
 
         public bool PremiumDeckCompleted {
-            set {
-            }
+            get { return premiumDeckCompleted; }
+            set { premiumDeckCompleted = value; }
         }
 
         public bool InPremium {
-            set {
-            }
+            get { return inPremium; }
+            set { inPremium = value; }
         }
 
         public bool CampsCompleted {
-            set {
-            }
+            get { return campsCompleted; }
+            set { campsCompleted = value; }
         }
 
         public bool RallyCompleted {
-            set {
-            }
+            get { return rallyCompleted; }
+            set { rallyCompleted = value; }
         }
 
         /// <summary>
@@ -88,29 +87,31 @@ namespace WestModel
         }
 
         public bool PonyExpressCompleted {
-            set {
-            }
+            get { return ponyExpressCompleted; }
+            set { ponyExpressCompleted = value; }
         }
 
         public int FortRemindedSession {
-            set {
-            }
+            get { return fortRemindedSession; }
+            set { fortRemindedSession = value; }
         }
 
         public int PonyRemindedSession {
-            set {
-            }
+            get { return ponyRemindedSession; }
+            set { ponyRemindedSession = value; }
         }
 
         public bool MergeWarningCompleted {
-            set {
-            }
+            get { return mergeWarningCompleted; }
+            set { mergeWarningCompleted = value; }
         }
 
         public bool TownRaidIntroduced {
-            set {
-            }
+            get { return townRaidIntroduced; }
+            set { townRaidIntroduced = value; }
         }
+
+        public bool MergeAllowed { get; set; }
 
         [Newtonsoft.Json.JsonIgnore]
         public PlayerModel Player {

@@ -3,7 +3,7 @@ namespace WestModel
     public class UseBattleActionCommand : BaseModel.ModelCommand
     {
         private GridPosition gridPosition = GridPosition.Invalid;
-        private BattleAbilityType abilityType = BattleAbilityType._NULL;
+        private BattleAbilityType abilityType = BattleAbilityType.None;
         private int abilityLevel = -1;
 
 

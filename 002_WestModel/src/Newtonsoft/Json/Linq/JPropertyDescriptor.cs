@@ -8,6 +8,14 @@ namespace Newtonsoft.Json.Linq
 {
 	public class JPropertyDescriptor : PropertyDescriptor
 	{
+		public JPropertyDescriptor(string name) : base(name, null) { }
+		public override System.Type ComponentType { get { return typeof(JObject); } }
+		public override System.Type PropertyType { get { return typeof(object); } }
+		public override bool IsReadOnly { get { return false; } }
+		public override bool CanResetValue(object component) { return false; }
+		public override object GetValue(object component) { return ((JObject)component)[Name]; }
+		public override bool ShouldSerializeValue(object component) { return false; }
+
 		/// <summary>
 		/// When overridden in a derived class, resets the value for this property of the component to the default value.
 		/// </summary>

@@ -1,0 +1,6 @@
+namespace BaseModel
+{
+	public interface IModelCommandTransport
+	{
+	}
+}

@@ -1,0 +1,7 @@
+namespace BaseModel
+{
+	public class IntData
+	{
+		public int Number { get; set; }
+	}
+}

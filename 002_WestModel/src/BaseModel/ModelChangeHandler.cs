@@ -1,0 +1,4 @@
+namespace BaseModel
+{
+	public delegate void ModelChangeHandler(ModelObject model, string changed, object args);
+}

@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+
+namespace BaseModel
+{
+	public class ModelData : Dictionary<string, object>
+	{
+	}
+}

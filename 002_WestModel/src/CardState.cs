@@ -1,0 +1,6 @@
+public enum CardState
+{
+	FanFirst,
+	FanLast,
+	HoldingCenter
+}

@@ -1,0 +1,5 @@
+public class DailyMissionInfo
+{
+	public string Type;
+	public string Category;
+}

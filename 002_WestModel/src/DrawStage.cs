@@ -1,0 +1,11 @@
+public enum DrawStage
+{
+	Select,
+	ExtraDrawsOpen,
+	Open,
+	Reorient,
+	Overview,
+	OpenAll,
+	ExtraDrawClosed,
+	Redeem
+}

@@ -1,0 +1,1 @@
+public delegate void GUIEventHandler(GUIEventTarget target, string eventType);

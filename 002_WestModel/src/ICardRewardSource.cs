@@ -1,0 +1,10 @@
+using WestModel;
+
+public interface ICardRewardSource
+{
+	void OnDrawCommandFailed(DrillModelResult result);
+
+	void OnCardClicked(RecruitCard card);
+
+	void OnClose();
+}

@@ -1,0 +1,34 @@
+using System;
+
+public class LanguageManager
+{
+    private static LanguageManager instance;
+
+    public static LanguageManager Instance
+    {
+        get { return instance ?? (instance = new LanguageManager()); }
+    }
+
+    // Set when the language changed, until the screens that rebuild their texts have done so.
+    public static bool HasLanguageChanged { get; set; }
+
+    public event Action HandleLanguageSettingChanged;
+
+    public string Language { get; private set; } = "en";
+
+    // The flag sprite of the current language.
+    public string Region
+    {
+        get { return Language.ToUpperInvariant(); }
+    }
+
+    public void SetLanguage(string language)
+    {
+        if (language == Language)
+            return;
+        Language = language;
+        HasLanguageChanged = true;
+        if (HandleLanguageSettingChanged != null)
+            HandleLanguageSettingChanged();
+    }
+}

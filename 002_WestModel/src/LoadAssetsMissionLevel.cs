@@ -1,0 +1,5 @@
+public enum LoadAssetsMissionLevel
+{
+    None,
+    DevUI
+}

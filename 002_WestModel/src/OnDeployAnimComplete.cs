@@ -1,0 +1,1 @@
+public delegate void OnDeployAnimComplete(TroopCard troopCard, WestModel.GridPosition gridPosition);

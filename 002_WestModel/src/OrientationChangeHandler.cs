@@ -1,0 +1,3 @@
+using UnityEngine;
+
+public delegate void OrientationChangeHandler(ScreenOrientation orientation, object args);

@@ -1,0 +1,8 @@
+public enum RecruitProductType
+{
+	Card,
+	Coins,
+	Goods,
+	Diamonds,
+	Booster
+}

@@ -1,0 +1,5 @@
+public enum SaveType
+{
+    Local,
+    Server
+}

@@ -1,0 +1,5 @@
+public enum SocialServiceType
+{
+    Facebook,
+    GPlayGames
+}

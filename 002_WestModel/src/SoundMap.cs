@@ -1,0 +1,10 @@
+public static class SoundMap
+{
+    public enum SOUND
+    {
+        CLOSE,
+        OPEN_DOOR,
+        DRAW_EXTRA_CARDS,
+        OPEN_DECK
+    }
+}

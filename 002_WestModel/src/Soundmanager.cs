@@ -1,0 +1,43 @@
+using UnityEngine;
+
+public class Soundmanager
+{
+    private static Soundmanager instance;
+    private bool soundOn = true;
+    private bool musicOn = true;
+
+    public static Soundmanager Instance
+    {
+        get { return instance ?? (instance = new Soundmanager()); }
+    }
+
+    public SoundMap.SOUND? LastSound { get; private set; }
+
+    public bool isSoundOn()
+    {
+        return soundOn;
+    }
+
+    public void setSoundOn(bool on)
+    {
+        soundOn = on;
+    }
+
+    public bool isMusicOn()
+    {
+        return musicOn;
+    }
+
+    public void setMusicOn(bool on)
+    {
+        musicOn = on;
+    }
+
+    public void PlaySound(SoundMap.SOUND sound)
+    {
+        if (!soundOn)
+            return;
+        LastSound = sound;
+        Debug.Log("Sound: " + sound);
+    }
+}

@@ -1,0 +1,3 @@
+using UnityEngine;
+
+public delegate void SwipeHandler(Vector2 delta);

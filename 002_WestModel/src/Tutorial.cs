@@ -1,0 +1,4 @@
+public class Tutorial
+{
+	public int CurrentStep { get; set; }
+}

@@ -1,0 +1,4 @@
+public abstract class WagonIndicator : BuildingIndicator
+{
+    public abstract WagonView Wagon { set; }
+}

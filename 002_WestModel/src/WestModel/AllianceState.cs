@@ -1,0 +1,7 @@
+namespace WestModel
+{
+    public class AllianceState
+    {
+        public bool ExtraCardDrawing { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace WestModel
+{
+    public class BuildingConfig
+    {
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace WestModel
+{
+    public class CardAttributesState
+    {
+        public int TotalDrawnCardsEpic { get; set; }
+        public int TotalDrawnCardsLegendary { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace WestModel
+{
+    public class CharacterControllerModel : DrillModelObject
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace WestModel
+{
+    public static class DrillModelResultExtensions
+    {
+        public static bool HasString(this DrillModelResult result)
+        {
+            return result != DrillModelResult.OK;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace WestModel
+{
+    public class LanguageConfigState
+    {
+        public string Language { get; set; } = "en";
+    }
+}

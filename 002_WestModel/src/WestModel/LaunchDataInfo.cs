@@ -1,0 +1,7 @@
+namespace WestModel
+{
+    public class LaunchDataInfo
+    {
+        public LogicData.AppLaunchType LaunchType { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace WestModel
+{
+    public static class LogicData
+    {
+        public enum AppLaunchType { Normal, BeatReminder }
+    }
+}

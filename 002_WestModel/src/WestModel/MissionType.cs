@@ -1,0 +1,11 @@
+namespace WestModel
+{
+    public enum MissionType
+    {
+        Farm,
+        Opponent,
+        Prospector,
+        DefeatPoints,
+        ZepFilled
+    }
+}

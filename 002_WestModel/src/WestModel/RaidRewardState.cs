@@ -1,0 +1,7 @@
+namespace WestModel
+{
+    public class RaidRewardState
+    {
+        public bool Viewed { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace WestModel
+{
+    public class RecruitBuildingInfo
+    {
+        public int Id { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace WestModel
+{
+    public class RewardData : RewardDataBase
+    {
+    }
+}

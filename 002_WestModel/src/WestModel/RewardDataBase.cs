@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace WestModel
+{
+    public class RewardDataBase
+    {
+        public Dictionary<string, int> BonusRewards;
+        public RewardAdapterData RewardData;
+    }
+}

@@ -1,0 +1,7 @@
+namespace WestModel
+{
+    public class TroopState
+    {
+        public TroopTarget Target { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace WestModel
+{
+    public class TroopTarget
+    {
+        public int TheoreticalPopulations { get; set; }
+    }
+}
