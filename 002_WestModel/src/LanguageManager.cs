@@ -9,8 +9,9 @@ public class LanguageManager
         get { return instance ?? (instance = new LanguageManager()); }
     }
 
-    // Set when the language changed, until the screens that rebuild their texts have done so.
-    public static bool HasLanguageChanged { get; set; }
+    // Set when the language changed, until the screens that rebuild their texts have done so;
+    // the language the game starts in counts as a change, as no screen has built its texts yet.
+    public static bool HasLanguageChanged { get; set; } = true;
 
     public event Action HandleLanguageSettingChanged;
 

@@ -19,10 +19,46 @@ public static class Localizer
         { "diamonds_large_name", "Chest of Diamonds" },
     };
 
-    // The text for a key, or the key itself when there is none.
+    // The other languages the settings menu offers; a key missing here falls back to English.
+    private static readonly Dictionary<string, Dictionary<string, string>> Translations = new Dictionary<string, Dictionary<string, string>>
+    {
+        { "de", new Dictionary<string, string>
+            {
+                { "settings.sound", "Ton" },
+                { "settings.music", "Musik" },
+                { "socialservice.generic_error", "Etwas ist schiefgelaufen. Bitte versuche es später noch einmal." },
+                { "socialservice.login.generic_error", "Anmeldung fehlgeschlagen. Bitte versuche es noch einmal." },
+                { "recruit.silverDeck_unlockText", "Verbessere deinen Saloon, um es freizuschalten" },
+                { "recruit.goldDeck_unlockText", "Verbessere deinen Saloon noch einmal, um es freizuschalten" },
+                { "diamonds_small_name", "Beutel Diamanten" },
+                { "diamonds_medium_name", "Sack Diamanten" },
+                { "diamonds_large_name", "Truhe Diamanten" },
+            }
+        },
+        { "es", new Dictionary<string, string>
+            {
+                { "settings.sound", "Sonido" },
+                { "settings.music", "Música" },
+                { "socialservice.generic_error", "Algo salió mal. Inténtalo de nuevo más tarde." },
+                { "socialservice.login.generic_error", "No se pudo iniciar sesión. Inténtalo de nuevo." },
+                { "recruit.silverDeck_unlockText", "Mejora tu Saloon para desbloquearlo" },
+                { "recruit.goldDeck_unlockText", "Mejora tu Saloon otra vez para desbloquearlo" },
+                { "diamonds_small_name", "Bolsa de diamantes" },
+                { "diamonds_medium_name", "Saco de diamantes" },
+                { "diamonds_large_name", "Cofre de diamantes" },
+            }
+        },
+    };
+
+    // The text for a key in the current language (LanguageManager), else in English, else the key itself.
     public static string Localize(string key)
     {
+        if (key == null)
+            return null;
         string text;
-        return key != null && English.TryGetValue(key, out text) ? text : key;
+        Dictionary<string, string> texts;
+        if (Translations.TryGetValue(LanguageManager.Instance.Language, out texts) && texts.TryGetValue(key, out text))
+            return text;
+        return English.TryGetValue(key, out text) ? text : key;
     }
 }

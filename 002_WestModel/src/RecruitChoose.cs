@@ -370,7 +370,7 @@ public partial class RecruitChoose : GUIController
     public void OnDestroy()
     {
         EventHandler.Global.RemoveTarget(this);
-        BaseModel.GetModelObject("recruit").Unsubscribe(HandleChanged);
+        BaseModel.GetModelObject("recruit").Unsubscribe(HandleRecruitChanged);
         BaseModel.GetModelObject("town").Unsubscribe(HandleTownChanged);
         if (decks != null)
             foreach (CardBox box in decks)

@@ -1,9 +1,15 @@
+using System.Collections;
 using BaseModel;
 using UnityEngine;
 using WestModel;
 
 public class StateManager
 {
+    // A new player's purse in the dev start.
+    public const int StartingCoins = 2500;
+    public const int StartingGoods = 1500;
+    public const int StartingDiamonds = 50;
+
     private static StateManager _instance;
 
     public static StateManager instance
@@ -29,14 +35,17 @@ public class StateManager
 
         DrillModelManager manager = new DrillModelManager();
         PlayerModel player = new PlayerModel();
+        player.Coins = new CurrencyModel(CurrencyType.Coins) { Value = StartingCoins };
+        player.Goods = new CurrencyModel(CurrencyType.Goods) { Value = StartingGoods };
+        player.Diamonds = new CurrencyModel(CurrencyType.Diamonds) { Value = StartingDiamonds };
         TownModel town = player.Town ?? new TownModel();
         player.Town = town;
-        RecruitModel recruit = new RecruitModel();
+        RecruitModel recruit = new RecruitModel { CurrentDeckType = DeckName.CommonDeck };
         recruit.SetPlayer(player);
         manager.SetPlayer(player);
 
         manager.AddModelObject(DrillModelManager.PlayerDictionaryKey, player);
-        manager.AddModelObject("drill", new DrillModel());
+        manager.AddModelObject("drill", new DrillModel { Recruit = recruit });
         manager.AddModelObject("recruit", recruit);
         manager.AddModelObject("town", town);
         manager.AddModelObject("stage", new Stage());
@@ -44,12 +53,21 @@ public class StateManager
         Model = manager;
     }
 
-    // Loads the level's art (a blank placeholder here: nothing to load) and opens the given screen.
+    // Loads the level's art (a blank placeholder here) and opens the given screen once loaded: the screen wakes now,
+    // its Start runs before the next Update (after Bootstrap, so it finds the model), and it opens on the next frame.
     public void LoadArtModule(LoadAssetsMissionLevel level, GUIController openOnClick)
     {
         LoadedLevel = level;
-        Debug.Log("Art module loaded: " + level);
-        if (openOnClick != null)
-            openOnClick.Open();
+        if (openOnClick == null)
+            return;
+        openOnClick.gameObject.SetActive(true);
+        openOnClick.StartCoroutine(OpenWhenLoaded(openOnClick));
+    }
+
+    private IEnumerator OpenWhenLoaded(GUIController gui)
+    {
+        yield return null;
+        Debug.Log("Art module loaded: " + LoadedLevel);
+        gui.Open();
     }
 }

@@ -73,10 +73,14 @@ public class VideoWagonUI : PopupController
 
     private void UpdateVisibles()
     {
+        NGUITools.SetActiveSelf(this.VisibleBeforeShow, !this.isPlaying);
+        NGUITools.SetActiveSelf(this.VisibleAfterShow, this.isPlaying);
     }
 
     private void ScaleFinished()
     {
+        this.isPlaying = true;
+        this.playStartTime = Time.realtimeSinceStartup;
     }
 
     private void Update()

@@ -24,7 +24,7 @@ public class UILabel : UIWidget
 
 public class UISprite : UIWidget
 {
-    public string spriteName { get; set; }
+    public string spriteName { get; set; } = "";
 }
 
 public class UITexture : UIWidget

@@ -589,7 +589,7 @@ namespace WestModel
         {
             if (Player.Town.HighestBuildingLevelOnMap >= 4 && possibleTiles.Count > 0) {
                 foreach (UnlockedMission mission in Player.UnlockedMissions.Clone()) {
-                    if (mission.Id.EndsWith("_MAP", StringComparison.Ordinal) || mission.Id.EndsWith("-MAP_OW", StringComparison.Ordinal)) {
+                    if ((mission.Id.EndsWith("_MAP", StringComparison.Ordinal) && !mission.Id.EndsWith("-CARD_MAP", StringComparison.Ordinal)) || mission.Id.EndsWith("-MAP_OW", StringComparison.Ordinal)) {
                         bool possible = (mission.Type == MissionType.Farm
                                          || mission.Type == MissionType.Opponent
                                          || mission.Type == MissionType.Prospector);
@@ -843,6 +843,7 @@ namespace WestModel
         {
             TileRetaken = false;
             InitMap();
+            Initialized = true;
         }
 
         public void GenerateTileArray()
