@@ -31,7 +31,6 @@ namespace UnityEngine
 
         public bool isPlaying => playing != null && enabled;
         public bool IsPlaying(string name) => isPlaying && playing == name;
-        public void Stop() => playing = null;
     }
 
     public sealed class AnimationClip : Object { }

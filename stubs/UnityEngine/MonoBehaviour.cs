@@ -29,6 +29,5 @@ namespace UnityEngine
             EngineLoop.coroutines.RemoveAll(c => c.done);
         }
 
-        public void StopAllCoroutines() => EngineLoop.StopCoroutines(this);
     }
 }
