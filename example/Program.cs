@@ -5,7 +5,7 @@ using System;
 using System.Linq;
 using UnityEngine;
 
-static class Program
+public static class Program
 {
     // The screens the game's code opens by name, with their scripts.
     static readonly (string Name, Type Script)[] Screens =
@@ -53,8 +53,8 @@ static class Program
         return EngineLoop.Exceptions.Count == 0 ? 0 : 1;
     }
 
-    // What the recruit screen's prefab holds beyond its fields.
-    static void RecruitPrefab(RecruitChoose screen)
+    // What the recruit screen's prefab holds beyond its fields (the recruit screen tests build it the same way).
+    public static void RecruitPrefab(RecruitChoose screen)
     {
         Child(screen.ExplosionStill, "Still");
         screen.DeckIdleAnim = new AnimationClip { name = "DeckIdle" };

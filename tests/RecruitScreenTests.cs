@@ -29,28 +29,10 @@ public class RecruitScreenTests
             (screen.clickableShow, "OnClickShow"), (screen.clickableDone, "OnClickDone"), (screen.clickableDrawMore, "OnClickDrawMore") })
             target.handlerName = handler;
 
-        Child(screen.ExplosionStill, "Still");
-        screen.DeckIdleAnim = new AnimationClip { name = "DeckIdle" };
-        screen.DeckReadyAnim = new AnimationClip { name = "DeckReady" };
-        screen.DeckPremiumHolder.AddComponent<Animation>().clip = screen.DeckIdleAnim;
-        screen.DeckPrefab.AddComponent<Animation>().clip = screen.DeckIdleAnim;
-        for (int i = 0; i < 8; i++)
-            Child(Child(screen.DrawnCardAnchor.gameObject, "Slot" + i), "CardPositionPlaceholder");
-        Child(screen.OpenHolder, "ViewButton");
-        screen.CenterOffSet.AddComponent<Anchor>();
-        screen.CardContainer.AddComponent<Anchor>();
-        foreach (var label in new[] { screen.SilverPriceGold, screen.SilverPriceGoods, screen.PremiumPrice })
-            label.transform.SetParent(Child(screen.gameObject, label.name + "Holder").transform, false);
+        Program.RecruitPrefab(screen);
 
         EngineLoop.Step(0.02f);
         screen.gameObject.SetActive(false);
-    }
-
-    static GameObject Child(GameObject parent, string name)
-    {
-        var go = new GameObject(name);
-        go.transform.SetParent(parent.transform, false);
-        return go;
     }
 
     static void Click(GUIEventTarget target)
