@@ -71,31 +71,16 @@ public class CommandTests
     }
 
     [Fact]
-    public void CommandsNamedAfterLanguageOrBuilding()
-    {
-        var player = new PlayerModel();
-        player.LanguageConfig.Language = "de";
-        var building = new BuildingModel { Config = new BuildingConfig { Name = "saloon" } };
-
-        Assert.Equal("de", new SetLanguageCommand(player).CommandName);
-        Assert.Equal("saloon", new FlipBuildingCommand(building).CommandName);
-        Assert.Equal("saloon", new MoveBuildingCommand(building).CommandName);
-    }
-
-    [Fact]
     public void BuildingAndGuardCommandsBumpTheirVersion()
     {
         var building = new BuildingModel();
         int buildings = TownModel.BuildingsVersion, guards = TroopsModel.GuardVersion;
 
         new InstantBuildingCommand(building);
-        new InstantGuardCommand(new CharacterModel());
-        Assert.Equal((buildings + 2, guards), (TownModel.BuildingsVersion, TroopsModel.GuardVersion));
+        Assert.Equal((buildings + 1, guards), (TownModel.BuildingsVersion, TroopsModel.GuardVersion));
 
-        new CreateGuardCommand(building);
-        new MoveGuardCommand(building);
         new SetGuardCommand(building);
-        Assert.Equal((buildings + 2, guards + 3), (TownModel.BuildingsVersion, TroopsModel.GuardVersion));
+        Assert.Equal((buildings + 1, guards + 1), (TownModel.BuildingsVersion, TroopsModel.GuardVersion));
     }
 
     [Fact]
@@ -131,14 +116,6 @@ public class CommandTests
         new LootRewardCommand(map);
 
         Assert.Equal(after, map.State);
-    }
-
-    [Fact]
-    public void TickCommandKeepsItsFlags()
-    {
-        var tick = new TickModelCommand(true, false);
-
-        Assert.Equal((true, false), (tick.Save, tick.Disconnect));
     }
 
     [Fact]

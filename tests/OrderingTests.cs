@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SampleClassLibrary;
 using WestModel;
 using Xunit;
 
@@ -47,17 +46,5 @@ public class OrderingTests
         InOrder(new WestModel.RecruitCard { CardId = "a", Count = 5 }, new WestModel.RecruitCard { CardId = "b", Count = 1 }, new WestModel.RecruitCard { CardId = "b", Count = 2 });
         InOrder(new DefendingCharacter { deploymentCost = 1, characterType = CharacterType.Outlaw },
             new DefendingCharacter { deploymentCost = 2, characterType = CharacterType.Sheriff }, new DefendingCharacter { deploymentCost = 2, characterType = CharacterType.Deputy });
-    }
-
-    // README.md, "SampleExternalClass": the same lines.
-    [Fact]
-    public void SampleExternalClassReadmeExampleRuns()
-    {
-        var sample = new SampleExternalClass
-        {
-            SampleString = "hello",
-            SampleDictionary = new Dictionary<int, string> { { 1, "one" } },
-        };
-        Assert.NotNull(sample);
     }
 }

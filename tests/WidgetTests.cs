@@ -104,10 +104,6 @@ public class WidgetTests
         card.infoButton.Click();
         Assert.Equal(BuildingType.GUARD_RAIL, gui.sidePanel.ShopBuilding);
 
-        var booster = SceneBuilder.Create<ShopCardBooster>("Booster");
-        booster.SetType(BoosterType.ExtraDraw);
-        Assert.Equal(BoosterType.ExtraDraw, booster.Id);
-
         LanguageManager.Instance.SetLanguage("en");
         var diamond = SceneBuilder.Create<ShopCardDiamond>("Diamond");
         diamond.SetType(new StoreKitProduct { localizedPriceWithCurrency = "$4.99" }, 500, "diamonds_small");

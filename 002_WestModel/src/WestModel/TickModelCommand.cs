@@ -18,7 +18,7 @@ namespace WestModel
             this.disconnect = disconnect;
         }
 
-        public bool Save { get { return save; } set { this.save = value; } }
-        public bool Disconnect { get { return disconnect; } set { this.disconnect = value; } }
+        public bool Save { set { this.save = value; } }
+        public bool Disconnect { set { this.disconnect = value; } }
     }
 }
