@@ -14,7 +14,7 @@ public class RecruitScreenTests
     static RecruitModel Recruit => Model<RecruitModel>("recruit");
     static PlayerModel Player => Model<PlayerModel>(DrillModelManager.PlayerDictionaryKey);
 
-    // The dev start's model, and a GUI root holding the recruit screen as its prefab arrives; the screen starts, then waits hidden.
+    // The dev start's model, and a GUI root holding the recruit screen as its prefab arrives, saved hidden: it has not started.
     static void Scene()
     {
         EngineLoop.Reset();
@@ -30,8 +30,6 @@ public class RecruitScreenTests
             target.handlerName = handler;
 
         Program.RecruitPrefab(screen);
-
-        EngineLoop.Step(0.02f);
         screen.gameObject.SetActive(false);
     }
 
@@ -55,8 +53,9 @@ public class RecruitScreenTests
         Assert.False(screen.DeckStandardHolder.activeSelf || screen.DeckPremiumHolder.activeSelf || screen.ExplosionStill.activeSelf);
 
         Click(screen.clickableDrawMore);
-        Assert.Equal(StateManager.StartingCoins - DrillModel.DRAW_MORE_PRICES[0], Player.Coins.Value);
-        Assert.Equal(DrillDecks.MAX_DRAW_MORE - 1, Recruit.GetDecks().DrawsLeft);
+        Click(screen.clickableDrawMore);
+        Assert.Equal(StateManager.StartingCoins - DrillModel.DRAW_MORE_PRICES[0] - DrillModel.DRAW_MORE_PRICES[1], Player.Coins.Value);
+        Assert.Equal(DrillDecks.MAX_DRAW_MORE - 2, Recruit.GetDecks().DrawsLeft);
         Assert.Contains("JakobAmmann", Recruit.Cards);
         Assert.True(screen.OpenHolder.activeSelf);
 
@@ -75,16 +74,25 @@ public class RecruitScreenTests
         Click(indicator.clickable);
         Click(screen.clickableShow);
 
+        var shop = gui.transform.Find(PaymentManager.SHOP_SCREEN).GetComponent<PopupController>();
         Click(screen.clickableDrawMore);
-        Assert.True(gui.transform.Find(PaymentManager.SHOP_SCREEN).GetComponent<PopupController>().IsOpen);
+        Assert.True(shop.IsOpen);
         Assert.False(screen.InTransition);
         Assert.Equal(100, Player.Coins.Value);
         Assert.Equal(DrillDecks.MAX_DRAW_MORE, Recruit.GetDecks().DrawsLeft);
 
+        shop.Close(false);
         Recruit.GetData<IntData>("pondDrawCount").Number = DrillModel.PREMIUM_DRAWS_FROM;
         Click(screen.clickableDrawMore);
         Assert.Equal((100, StateManager.StartingDiamonds - DrillModel.DRAW_MORE_PRICES[3]), (Player.Coins.Value, Player.Diamonds.Value));
-        Assert.Equal(DrillDecks.MAX_DRAW_MORE - 1, Recruit.GetDecks().DrawsLeft);
+        Assert.Equal(DrillDecks.MAX_DRAW_MORE - DrillModel.PREMIUM_DRAWS_FROM - 1, Recruit.GetDecks().DrawsLeft);
+        Assert.False(shop.IsOpen);
+
+        Player.Diamonds.SetValue(DrillModel.DRAW_MORE_PRICES[4] - 1);
+        Click(screen.clickableDrawMore);
+        Assert.True(shop.IsOpen);
+        Assert.Equal((100, DrillModel.DRAW_MORE_PRICES[4] - 1), (Player.Coins.Value, Player.Diamonds.Value));
+        Assert.Equal(DrillDecks.MAX_DRAW_MORE - DrillModel.PREMIUM_DRAWS_FROM - 1, Recruit.GetDecks().DrawsLeft);
         Assert.Empty(EngineLoop.Exceptions);
     }
 

@@ -151,6 +151,7 @@ public class WidgetTests
 
         var wagon = SceneBuilder.Create<VideoWagonUI>("videoWagon");
         wagon.FadeOutTime = 1f;
+        EngineLoop.Step(0.1f); // the wagon starts, so it opens at once
         var reward = SceneBuilder.Create<UISprite>("reward", wagon.VisibleAfterShow.transform);
         var scale = wagon.FrameEffect.AddComponent<TweenScale>();
         scale.duration = 0.5f;

@@ -1,8 +1,12 @@
+using System.Collections;
 using UnityEngine;
 
 public class GUIController : MonoBehaviour
 {
     protected bool transition;
+
+    // Set once the screen has been active for a frame, so that its Start has run.
+    private bool started;
 
     public BoosterBanner GUIBoosterBanner { get; set; }
 
@@ -24,10 +28,33 @@ public class GUIController : MonoBehaviour
     {
     }
 
+    private void OnEnable()
+    {
+        if (!started)
+            StartCoroutine(WaitForStart(null));
+    }
+
+    // A screen that has not started yet opens on its first frame, after its Start.
     public void Open()
     {
         gameObject.SetActive(true);
         IsOpen = true;
+        if (started)
+            OpenNow();
+        else
+            StartCoroutine(WaitForStart(OpenNow));
+    }
+
+    private IEnumerator WaitForStart(System.Action then)
+    {
+        yield return null;
+        started = true;
+        if (then != null)
+            then();
+    }
+
+    private void OpenNow()
+    {
         transition = true;
         OnOpen();
         transition = false;

@@ -1,4 +1,3 @@
-using System.Collections;
 using BaseModel;
 using UnityEngine;
 using WestModel;
@@ -60,14 +59,7 @@ public class StateManager
         LoadedLevel = level;
         if (openOnClick == null)
             return;
-        openOnClick.gameObject.SetActive(true);
-        openOnClick.StartCoroutine(OpenWhenLoaded(openOnClick));
-    }
-
-    private IEnumerator OpenWhenLoaded(GUIController gui)
-    {
-        yield return null;
         Debug.Log("Art module loaded: " + LoadedLevel);
-        gui.Open();
+        openOnClick.Open();
     }
 }

@@ -1,17 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using BaseModel;
 
 namespace WestModel
 {
     public class DrillDecks
     {
-        public const int MAX_DRAW_MORE = 3;
+        public static readonly int MAX_DRAW_MORE = DrillModel.DRAW_MORE_PRICES.Length;
         public const int DRAW_MORE_CARDS = 1;
 
         private readonly RecruitModel recruit;
         private int drawnCards;
-        private int extraDraws;
 
         public DrillDecks(RecruitModel recruit)
         {
@@ -34,17 +34,20 @@ namespace WestModel
 
         public int DrawCardLimit { get { return Decks.Sum(deck => deck.CardCount) + (recruit.ExtraCardDrawn ? 1 : 0); } }
 
-        public int DrawCardsMax { get { return DrawCardLimit + extraDraws * DRAW_MORE_CARDS; } }
+        public int DrawCardsMax { get { return DrawCardLimit + DrawsMade * DRAW_MORE_CARDS; } }
 
         public int DrawCount { get { return Math.Max(0, DrawCardsMax - drawnCards); } }
 
-        public int DrawsLeft { get { return MAX_DRAW_MORE - extraDraws; } }
+        public int DrawsLeft { get { return MAX_DRAW_MORE - DrawsMade; } }
+
+        // The draws paid for so far: the count that DrawMoreCommand advances and the draw-more prices read.
+        private int DrawsMade { get { return recruit.GetData<IntData>("pondDrawCount").Number; } }
 
         public void RefillCards()
         {
             if (DrawsLeft > 0)
             {
-                extraDraws++;
+                new DrawMoreCommand(recruit);
             }
         }
 
@@ -56,7 +59,6 @@ namespace WestModel
         public void Reset()
         {
             drawnCards = 0;
-            extraDraws = 0;
             foreach (DrillDeck deck in Decks)
             {
                 deck.Removed = false;
