@@ -31,26 +31,24 @@ public class GUIController : MonoBehaviour
     private void OnEnable()
     {
         if (!started)
-            StartCoroutine(WaitForStart(null));
+            StartCoroutine(WaitForStart());
     }
 
-    // A screen that has not started yet opens on its first frame, after its Start.
+    // A screen opened before it has started opens on its first frame, after its Start.
+    private IEnumerator WaitForStart()
+    {
+        yield return null;
+        started = true;
+        if (IsOpen)
+            OpenNow();
+    }
+
     public void Open()
     {
         gameObject.SetActive(true);
         IsOpen = true;
         if (started)
             OpenNow();
-        else
-            StartCoroutine(WaitForStart(OpenNow));
-    }
-
-    private IEnumerator WaitForStart(System.Action then)
-    {
-        yield return null;
-        started = true;
-        if (then != null)
-            then();
     }
 
     private void OpenNow()
