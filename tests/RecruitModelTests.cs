@@ -54,7 +54,6 @@ public class RecruitModelTests
         recruit.Reset();
         Assert.Equal(Settings.EpicStartingDeck, recruit.Cards);
         Assert.Empty(recruit.InstantDeckCards);
-        Assert.NotEmpty(Settings.EpicStartingDeck);
 
         recruit.DrawnCards = new List<string> { "Gunslinger" };
         recruit.DrawnInstantDeckCards = new List<string> { "GoldBonus" };

@@ -35,19 +35,6 @@ public static class Localizer
                 { "diamonds_large_name", "Truhe Diamanten" },
             }
         },
-        { "es", new Dictionary<string, string>
-            {
-                { "settings.sound", "Sonido" },
-                { "settings.music", "Música" },
-                { "socialservice.generic_error", "Algo salió mal. Inténtalo de nuevo más tarde." },
-                { "socialservice.login.generic_error", "No se pudo iniciar sesión. Inténtalo de nuevo." },
-                { "recruit.silverDeck_unlockText", "Mejora tu Saloon para desbloquearlo" },
-                { "recruit.goldDeck_unlockText", "Mejora tu Saloon otra vez para desbloquearlo" },
-                { "diamonds_small_name", "Bolsa de diamantes" },
-                { "diamonds_medium_name", "Saco de diamantes" },
-                { "diamonds_large_name", "Cofre de diamantes" },
-            }
-        },
     };
 
     // The text for a key in the current language (LanguageManager), else in English, else the key itself.

@@ -68,8 +68,6 @@ public class SocialService : ISocialService
     {
         switch (key)
         {
-            case "id": return SignIn.UserId;
-            case "name": return SignIn.SignedIn ? SignIn.UserName : null;
             case "friends": return friends == null ? "" : string.Join(",", friends);
             default: return null;
         }

@@ -13,8 +13,6 @@ public class SignInService
 
     public string Provider { get; private set; }
     public bool SignedIn { get; private set; }
-    public string UserId { get; private set; }
-    public string UserName { get; set; } = "Player";
     public List<string> Friends { get; } = new List<string>();
 
     // What the next sign-in answers: the user's choice in the plug-in's own dialog.
@@ -24,13 +22,11 @@ public class SignInService
     {
         Result result = NextResult;
         SignedIn = result == Result.Success || result == Result.SuccessLimited;
-        UserId = SignedIn ? Provider + "_" + UserName : null;
         if (done != null) done(result);
     }
 
     public void SignOut()
     {
         SignedIn = false;
-        UserId = null;
     }
 }

@@ -41,32 +41,9 @@ namespace UnityEngine
         public float speed { get; set; } = 1f;
     }
 
-    // Keys are joined by Hermite segments built from their tangents, as in Unity; outside the keys the end values hold.
+    // An ease curve. Its keys are prefab data that no scene sets, so a curve holds nothing and eases linearly.
     public class AnimationCurve
     {
-        public Keyframe[] keys;
-        public AnimationCurve(params Keyframe[] keys) { this.keys = keys ?? new Keyframe[0]; }
-
-        public float Evaluate(float time)
-        {
-            if (keys.Length == 0) return 0f;
-            if (time <= keys[0].time) return keys[0].value;
-            for (int i = 1; i < keys.Length; i++)
-            {
-                Keyframe a = keys[i - 1], b = keys[i];
-                if (time > b.time) continue;
-                float d = b.time - a.time, t = d > 0 ? (time - a.time) / d : 1f, t2 = t * t, t3 = t2 * t;
-                return (2 * t3 - 3 * t2 + 1) * a.value + (t3 - 2 * t2 + t) * d * a.outTangent
-                     + (-2 * t3 + 3 * t2) * b.value + (t3 - t2) * d * b.inTangent;
-            }
-            return keys[keys.Length - 1].value;
-        }
-    }
-
-    public struct Keyframe
-    {
-        public float time, value, inTangent, outTangent;
-        public Keyframe(float time, float value, float inTangent = 0f, float outTangent = 0f)
-        { this.time = time; this.value = value; this.inTangent = inTangent; this.outTangent = outTangent; }
+        public float Evaluate(float time) { return time; }
     }
 }

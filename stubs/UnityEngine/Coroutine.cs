@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: yield instructions (Coroutine, WaitForSeconds) understood by EngineLoop's coroutine runner.
+// Stand-in for the Unity engine: coroutine handles and WaitForSeconds, run by EngineLoop's coroutine runner.
 using System.Collections;
 
 namespace UnityEngine
@@ -10,7 +10,6 @@ namespace UnityEngine
         internal readonly MonoBehaviour owner;
         internal readonly IEnumerator routine;
         internal bool done;
-        internal Coroutine waitFor;
         internal int resumeFrame;
         internal double resumeTime;
 

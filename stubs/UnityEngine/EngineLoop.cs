@@ -89,14 +89,12 @@ namespace UnityEngine
 
         static bool Ready(Coroutine c)
         {
-            if (c.waitFor != null) return c.waitFor.done;
             return Time.frameCount >= c.resumeFrame && Time.timeAsDouble >= c.resumeTime;
         }
 
         // Runs a coroutine to its next yield and records what it waits for.
         internal static void Advance(Coroutine c)
         {
-            c.waitFor = null;
             bool more;
             try { more = c.routine.MoveNext(); }
             catch (Exception e) { Report(e); more = false; }
@@ -104,16 +102,12 @@ namespace UnityEngine
             {
                 c.done = true;
                 coroutines.Remove(c);
-                // As in Unity, a coroutine waiting on this one goes on at once.
-                foreach (var parent in coroutines.ToArray()) if (parent.waitFor == c && !parent.done) Advance(parent);
                 return;
             }
             object y = c.routine.Current;
             c.resumeFrame = Time.frameCount + 1;
             c.resumeTime = 0;
             if (y is WaitForSeconds w) c.resumeTime = Time.timeAsDouble + w.seconds;
-            else if (y is Coroutine child) c.waitFor = child;
-            else if (y is IEnumerator nested) c.waitFor = c.owner.StartCoroutine(nested);
         }
 
         internal static void StopCoroutines(MonoBehaviour mb)
