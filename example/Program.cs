@@ -59,10 +59,10 @@ public static class Program
         Child(screen.ExplosionStill, "Still");
         screen.DeckIdleAnim = new AnimationClip { name = "DeckIdle" };
         screen.DeckReadyAnim = new AnimationClip { name = "DeckReady" };
-        screen.DeckPremiumHolder.AddComponent<Animation>().clip = screen.DeckIdleAnim;
         screen.DeckPrefab.AddComponent<Animation>().clip = screen.DeckIdleAnim;
         for (int i = 0; i < 8; i++)
             Child(Child(screen.DrawnCardAnchor.gameObject, "Slot" + i), "CardPositionPlaceholder");
+        screen.DrawCardHolderPrefab.SetActive(false); // placeholders show once a drawn card stands in their slot
         Child(screen.OpenHolder, "ViewButton");
         screen.CenterOffSet.AddComponent<Anchor>();
         screen.CardContainer.AddComponent<Anchor>();

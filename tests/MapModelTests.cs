@@ -26,9 +26,7 @@ public class MapModelTests
 
     private static void TickPastTimers(MapModel map)
     {
-        map.Tick(1);                          // diamond timer is due at once, then all timers restart
-        map.Tick(GameEconomyData.FarmMaxTime); // runs the opponent, prospector and farm timers out
-        map.Tick(1);
+        map.Tick(1); // every timer is due at once; the diamond bag restarts its own timer alone
     }
 
     private static int Count(MapModel map, MapTileType type) => map.MapTiles.Count(t => t.TileType == type);
@@ -103,8 +101,14 @@ public class MapModelTests
         Assert.Same(prospector, map.AttackTarget);
         Assert.Contains("0", listChanges);
 
+        // A second reward gets its own raid reward; the first keeps its own.
+        map.CreateRewardModel(MapTileType.Prospector, 3, 2, -1);
+        Assert.Equal(map.Player.Town.GetRaidReward(7, 3).BonusRewards[""], reward.BonusReward);
+        Assert.Equal(map.Player.Town.GetRaidReward(7, 5).BonusRewards[""], map.RewardModels.List[1].BonusReward);
+
         map.RemoveRewardModel(0, 0);
-        Assert.Empty(map.RewardModels);
+        RewardModel left = Assert.Single(map.RewardModels);
+        Assert.Equal((3, 2), (left.LocationX, left.LocationY));
     }
 
     [Fact]

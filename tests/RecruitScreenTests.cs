@@ -1,3 +1,4 @@
+using System.Linq;
 using BaseModel;
 using UnityEngine;
 using WestModel;
@@ -102,6 +103,7 @@ public class RecruitScreenTests
         Scene();
         Recruit.GetRecruitCardStates().AddRange(new[] { new RecruitCardState(0, RecruitProductType.Card, 1, "Bandit"), new RecruitCardState(1, RecruitProductType.Card, 2, "Gunslinger") });
         Click(indicator.clickable);
+        Assert.Equal(2, screen.DrawnCardAnchor.GetComponentsInChildren<Transform>().Count(t => t.name.StartsWith(screen.DrawCardHolderPrefab.name)));
         Click(screen.clickableShow);
         Click(screen.clickablePremium);
         Assert.True(screen.IsOpen && screen.InTransition);
@@ -125,6 +127,7 @@ public class RecruitScreenTests
     public void RecruitAndTownChangesUpdateThePrices()
     {
         Scene();
+        LanguageManager.HasLanguageChanged = false; // a first open with no language change builds the screen all the same
         Click(indicator.clickable);
 
         Recruit.ResetDrawCooldown();

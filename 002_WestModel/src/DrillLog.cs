@@ -12,7 +12,7 @@ public class DrillLog : MonoBehaviour {
         if (ForceDebugLoggingDisabled)
         {
             debugLogEnabled = false;
-            Destroy(this.transform);
+            Destroy(this.gameObject);
         }
     }
 

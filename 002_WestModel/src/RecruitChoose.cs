@@ -134,6 +134,7 @@ public partial class RecruitChoose : GUIController
     public bool CardsTurned;
 
     private string drawnCardsKey;
+    private IEnumerator scheduleBoosters;
 
     protected override void Start()
     {
@@ -221,7 +222,7 @@ public partial class RecruitChoose : GUIController
 
         drillDecks = recruitModel.GetDecks();
 
-        if (LanguageManager.HasLanguageChanged)
+        if (LanguageManager.HasLanguageChanged || drawnCards == null)
         {
             CreateDecks();
             CreateCards();
@@ -284,6 +285,7 @@ public partial class RecruitChoose : GUIController
     protected override void OnClose()
     {
         RecruitCamera.enabled = false;
+        Recruit3DCamera.enabled = false;
         Stage stage = (Stage)BaseModel.GetModelObject("stage");
         stage.RestoreLayout("RecruitChoose");
 
@@ -467,6 +469,9 @@ public partial class RecruitChoose : GUIController
 
     public void SetPremiumDeckAnim(bool idle = false)
     {
+        if (DeckPremiumHolder.GetComponentInChildren<Animation>() == null)
+            return;
+
         if (PremiumDeckLock.spriteName.Equals(Localizer.Localize("recruit.lockIcon_SpriteName")) && idle)
         {
             DeckPremiumHolder.GetComponentInChildren<Animation>()[DeckPremiumHolder.GetComponentInChildren<Animation>().clip.name].speed = 1;
@@ -643,7 +648,7 @@ public partial class RecruitChoose : GUIController
         {
             for (int i = 0; i < drillDecks.DrawCardLimit; i++)
             {
-                drawnCardPlaceHolders.Add(DrawCardHolderPrefab);
+                drawnCardPlaceHolders.Add(DrawnCardAnchor.transform.GetChild(i).gameObject.AddChildFromPrefab(DrawCardHolderPrefab));
             }
         }
         UpdateDrawnCardHolders();
@@ -1018,6 +1023,8 @@ public partial class RecruitChoose : GUIController
             SavesCards();
             StartCoroutine(ScheduleExtraDraws());
         }
+        else
+            InTransition = false;
     }
 
     protected void OnClickDone(GUIEventTarget target, string eventType)
@@ -1192,6 +1199,7 @@ public partial class RecruitChoose : GUIController
         yield return new WaitForSeconds(0.0f);
 
         InTransition = true;
+        InputController.Instance.Swipe -= PlayerController.Instance.OnUnSwipe;
         InputController.Instance.Swipe += PlayerController.Instance.OnUnSwipe;
         CardsTurned = true;
         TurnCards();
@@ -1258,7 +1266,7 @@ public partial class RecruitChoose : GUIController
 
         currentDrawStage = DrawStage.ExtraDrawsOpen;
 
-        StartCoroutine(SetScheduleBoosters(0.2f));
+        StartCoroutine(scheduleBoosters = SetScheduleBoosters(0.2f));
         StartCoroutine(SetDeckOut());
     }
 
@@ -1329,13 +1337,13 @@ public partial class RecruitChoose : GUIController
 
     IEnumerator SetBoosterLook()
     {
-        if (drawnCardPlaceHolders != null)
+        if (drawnCardPlaceHolders != null && scheduleBoosters != null)
         {
-            StopCoroutine(SetScheduleBoosters(0.9f));
+            StopCoroutine(scheduleBoosters);
         }
 
         yield return new WaitForSeconds(0.1f);
 
-        StartCoroutine(SetScheduleBoosters(0.1f));
+        StartCoroutine(scheduleBoosters = SetScheduleBoosters(0.1f));
     }
 }

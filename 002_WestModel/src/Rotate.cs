@@ -4,7 +4,7 @@ public class Rotate : MonoBehaviour
 {
     void Update()
     {
-        float dt = Time.deltaTime / Time.timeScale;
+        float dt = Time.unscaledDeltaTime;
         transform.Rotate(-Vector3.forward, dt * 360 * 10);
     }
 }

@@ -212,6 +212,7 @@ public class SettingsMenu : PopupController
 
     public void OnLanguage(GUIEventTarget eventTarget, string eventType)
     {
+        LanguageManager.Instance.HandleLanguageSettingChanged -= OnLanguageChanged;
         LanguageManager.Instance.HandleLanguageSettingChanged += OnLanguageChanged;
         GUIMain.Instance.ShowGUI("languageOptions", false);
     }

@@ -33,7 +33,6 @@ namespace UnityEngine
         public static void Destroy(Object obj)
         {
             if (obj == null || obj.destroyPending) return;
-            if (obj is Transform) { Debug.LogError("Destroying the transform component is not allowed."); return; }
             obj.destroyPending = true;
             EngineLoop.pendingDestroy.Add(obj);
         }

@@ -8,6 +8,7 @@ namespace UnityEngine
         public static float time => (float)now;
         public static double timeAsDouble => now;
         public static float deltaTime { get; private set; }
+        public static float unscaledDeltaTime { get; private set; }
         public static float timeScale { get; set; } = 1f;
         public static float realtimeSinceStartup => (float)real;
         public static int frameCount { get; private set; }
@@ -15,6 +16,7 @@ namespace UnityEngine
         internal static void Advance(float dt)
         {
             deltaTime = dt * timeScale;
+            unscaledDeltaTime = dt;
             now += deltaTime;
             real += dt;
             frameCount++;
@@ -23,7 +25,7 @@ namespace UnityEngine
         internal static void Reset()
         {
             now = real = 0;
-            deltaTime = 0;
+            deltaTime = unscaledDeltaTime = 0;
             timeScale = 1f;
             frameCount = 0;
         }

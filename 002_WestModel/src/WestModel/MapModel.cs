@@ -447,7 +447,9 @@ namespace WestModel
                             CreateDiamondBag();
                         }
                     }
-                    ResetSpawnTimers();
+                    if (GameEconomyData.DiamondMaxAmount > spawnedDiamondsAmount) {
+                        CurrentDiamondTime = (long)(GameEconomyData.DiamondMinTime + (GameEconomyData.DiamondMaxTime - GameEconomyData.DiamondMinTime) * random.NextDouble());
+                    }
                 } else {
                     currentDiamondTime -= deltaTime;
                 }
@@ -785,7 +787,7 @@ namespace WestModel
             for(int i = 0; i < availableTiles.Count && cloudsPlaced < cloudAmount; i++)
             {
                 var subX = availableTiles[i].LocX % CenterX;
-                var subY = availableTiles[i].LocY / CenterY;
+                var subY = availableTiles[i].LocY % CenterY;
                 if(subX > 0 && subX < 3
                     && subY > 0 && subY < 3)
                 {
@@ -899,8 +901,8 @@ namespace WestModel
         protected void CalculateAndSetRaidReward(MapTile mapTile, int playerLevel)
         {
             RewardData data = Player.Town.GetRaidReward(playerLevel, mapTile.Level);
-            rewardModels [0].BonusReward = data.BonusRewards [""];
-            rewardModels [0].RewardParams = data.RewardData.Params;
+            rewardModels [rewardModels.List.Count - 1].BonusReward = data.BonusRewards [""];
+            rewardModels [rewardModels.List.Count - 1].RewardParams = data.RewardData.Params;
         }
     }
 }

@@ -14,7 +14,7 @@ namespace WestModel
         {
             this.town = town;
             this.steps = null;
-            this.stepIndex = -1;
+            this.stepIndex = 0;
             this.tickHandler = null;
         }
 

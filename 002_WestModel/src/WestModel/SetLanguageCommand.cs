@@ -13,7 +13,7 @@ namespace WestModel
 		public SetLanguageCommand(PlayerModel pm)
 			: base()
 		{
-			name = pm.LanguageConfig.Language;
+			language = pm.LanguageConfig.Language;
 		}
 
 		public string Language { set { this.language = value; } }
