@@ -31,7 +31,7 @@ public class DeployAnim : MonoBehaviour {
     public void Animate () {
         if (fadeOut) {
             time += Time.deltaTime;
-            UIAlphaController alphaController = GetComponentInChildren<UIAlphaController>() as UIAlphaController;
+            UIAlphaController alphaController = GetComponentInChildren<UIAlphaController>();
             if (alphaController != null) {
                 float alpha = 1.0f - (1.0f * (time / fadeOutTime));
                 alphaController.alpha = (alpha <= 0f) ? 0 : alpha;

@@ -6,8 +6,8 @@ public class DevStartup : MonoBehaviour {
 
 		void Start () {
 #if DEBUG_LOG
-			DemoModelCommandTransport model = new DemoModelCommandTransport();
-			StateManager.instance.Bootstrap(model, model);
+			DemoModelCommandTransport transport = new DemoModelCommandTransport();
+			StateManager.instance.Bootstrap(transport, transport);
 			StateManager.instance.ScrollEnabled = true;
 			StateManager.instance.LoadArtModule(LoadAssetsMissionLevel.DevUI, OpenOnClick);
 			Debug.Log("Loading Model Done");

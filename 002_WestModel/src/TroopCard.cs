@@ -1,7 +1,7 @@
 /*
  * One troop card. Its public fields store the id, source, creation time, used and injured flags,
  * party timing and camp id. The JsonIgnore fields for reservation, formation slot, card data and
- * queued character stay out of JSON. IComparable lets CoctailSort order lists of cards.
+ * queued character stay out of JSON. IComparable lets CocktailSort order lists of cards.
  */
 using System;
 

@@ -11,7 +11,7 @@ public class DrillModelCommandRespond : BaseModel.ModelCommandRespond
     public DrillModelCommandRespond(BaseModel.ModelCommand command, DrillModelResult result)
         : base(command, result)
 	{
-        if (result.HasString())
+        if (result.IsError())
         {
             WsDebug.DebugClientError("Error. " + command.CommandName + " returned an error:" + result.ToString());
         }

@@ -2,7 +2,7 @@ namespace WestModel
 {
     public static class DrillModelResultExtensions
     {
-        public static bool HasString(this DrillModelResult result)
+        public static bool IsError(this DrillModelResult result)
         {
             return result != DrillModelResult.OK;
         }

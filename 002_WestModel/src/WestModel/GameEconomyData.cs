@@ -9,7 +9,7 @@ namespace WestModel
 	public class GameEconomyData : BaseModel.IGameEconomyData
 	{		
 		public static int CheckInterval = 60, RaidTimeOut = 180, RaidCoinsPerLevel = 50, RaidGoodsPerLevel = 30;
-		public static int DiamondMinAmount = 1, DiamondMaxAmount = 5, DiamondMaxClouldAmount = 3;
+		public static int DiamondMinAmount = 1, DiamondMaxAmount = 5, DiamondMaxCloudAmount = 3;
 		public static long TickInterval = DrillModelManager.TickLength;
 		public static long DiamondMinTime = 1800000, DiamondMaxTime = 3600000, OpponentMinTime = 600000, OpponentMaxTime = 1200000;
 		public static long ProspectorMinTime = 900000, ProspectorMaxTime = 1800000, FarmMinTime = 900000, FarmMaxTime = 1800000;
@@ -410,7 +410,7 @@ namespace WestModel
 			}
 		}
 		
-		string _geDCDNBaseUrl;
+		string _gedCdnBaseUrl;
 		public string GEDCDNBaseUrl 
 		{
 			set 
@@ -418,7 +418,7 @@ namespace WestModel
 			}
 		}
 		
-		string _cDNBaseUrl;
+		string _cdnBaseUrl;
 		public string CDNBaseUrl 
 		{
 			set 

@@ -1,6 +1,5 @@
 using BaseModel;
 using System.Collections.Generic;
-using GridPosition = WestModel.GridPosition;
 
 namespace WestModel
 {

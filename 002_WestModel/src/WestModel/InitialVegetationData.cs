@@ -1,5 +1,4 @@
 using BaseModel;
-using GridPosition = WestModel.GridPosition;
 
 namespace WestModel
 {

@@ -20,7 +20,7 @@ namespace WestModel
         public PlayerModel Player;
 
         [JsonIgnore]
-        private bool TileRetaken;
+        private bool tileRetaken;
 
         private List<MapTile> mapTiles;
 
@@ -407,8 +407,7 @@ namespace WestModel
         {
             if (changed != "Prefab") {
                 if (changed == "TileModel") {
-                    ModelList<MapTile> modelList = model.GetModelFromPath<ModelList<MapTile>>("../../MapTiles");
-                    modelList.ElementChanged(0, args);
+                    model.GetModelFromPath<ModelList<MapTile>>("../../MapTiles").ElementChanged(0, args);
                 } else {
                     if (changed == "RewardParams") {
                         if (((string)rewardModels[0].RewardParams ["AdapterType"]).ToUpper() == "INSTANT") {
@@ -421,11 +420,6 @@ namespace WestModel
             } else {
                 model.Root ["//MapTiles/*/*"].NoNotifyNeeded();
             }
-        }
-
-        private void Handlechange(ModelObject model, string changed, object args)
-        {
-            HandleRewardChange(model, changed, args);
         }
 
         public override void Tick(long deltaTime)
@@ -443,7 +437,7 @@ namespace WestModel
                                 }
                             }
                         }
-                        if (amount < GameEconomyData.DiamondMaxClouldAmount) {
+                        if (amount < GameEconomyData.DiamondMaxCloudAmount) {
                             CreateDiamondBag();
                         }
                     }
@@ -677,7 +671,6 @@ namespace WestModel
 
         public void ResetAttackTarget(RaidResultData resultData)
         {
-            MapTile attackTarget = AttackTarget;
             //if instant: no battle possible
             if (resultData.RewardData.AdapterType [0] == MapTileType.Instant) {
                 AddInstantReward(attackTarget, resultData);
@@ -714,34 +707,34 @@ namespace WestModel
             int center = SizeX * CenterY + CenterX;
             List<MapTile> freeTiles = new List<MapTile>();
 
-            int groupId = Logic.MapLogic.UndergroundZones [RevealGroupId % 4].Right;            
+            int zoneRight = Logic.MapLogic.UndergroundZones [RevealGroupId % 4].Right;
 
             if (Player.Town.HighestBuildingLevelOnMap >= 4) {
-                TryAddTile(center - 1, groupId, freeTiles);
-                TryAddTile(center + 1, groupId, freeTiles);
-                TryAddTile(center + SizeX, groupId, freeTiles);
-                TryAddTile(center - SizeX, groupId, freeTiles);
+                TryAddTile(center - 1, zoneRight, freeTiles);
+                TryAddTile(center + 1, zoneRight, freeTiles);
+                TryAddTile(center + SizeX, zoneRight, freeTiles);
+                TryAddTile(center - SizeX, zoneRight, freeTiles);
 
-                TryAddTile(center - 1 - SizeX, groupId, freeTiles);
-                TryAddTile(center - 1 + SizeX, groupId, freeTiles);
-                TryAddTile(center + 1 - SizeX, groupId, freeTiles);
-                TryAddTile(center + 1 + SizeX, groupId, freeTiles);
+                TryAddTile(center - 1 - SizeX, zoneRight, freeTiles);
+                TryAddTile(center - 1 + SizeX, zoneRight, freeTiles);
+                TryAddTile(center + 1 - SizeX, zoneRight, freeTiles);
+                TryAddTile(center + 1 + SizeX, zoneRight, freeTiles);
             }
             if (Player.Town.HighestBuildingLevelOnMap >= 3) {
-                TryAddTile(center - 2, groupId, freeTiles);
-                TryAddTile(center + 2, groupId, freeTiles);
-                TryAddTile(center + 2 * SizeX, groupId, freeTiles);
-                TryAddTile(center - 2 * SizeX, groupId, freeTiles);
+                TryAddTile(center - 2, zoneRight, freeTiles);
+                TryAddTile(center + 2, zoneRight, freeTiles);
+                TryAddTile(center + 2 * SizeX, zoneRight, freeTiles);
+                TryAddTile(center - 2 * SizeX, zoneRight, freeTiles);
             }
             if (Player.Town.HighestBuildingLevelOnMap >= 2) {
-                TryAddTile(center - 2 - SizeX, groupId, freeTiles);
-                TryAddTile(center - 2 + SizeX, groupId, freeTiles);
-                TryAddTile(center - 1 - 2 * SizeX, groupId, freeTiles);
-                TryAddTile(center - 1 + 2 * SizeX, groupId, freeTiles);
-                TryAddTile(center + 1 - 2 * SizeX, groupId, freeTiles);
-                TryAddTile(center + 1 + 2 * SizeX, groupId, freeTiles);
-                TryAddTile(center + 2 - SizeX, groupId, freeTiles);
-                TryAddTile(center + 2 + SizeX, groupId, freeTiles);
+                TryAddTile(center - 2 - SizeX, zoneRight, freeTiles);
+                TryAddTile(center - 2 + SizeX, zoneRight, freeTiles);
+                TryAddTile(center - 1 - 2 * SizeX, zoneRight, freeTiles);
+                TryAddTile(center - 1 + 2 * SizeX, zoneRight, freeTiles);
+                TryAddTile(center + 1 - 2 * SizeX, zoneRight, freeTiles);
+                TryAddTile(center + 1 + 2 * SizeX, zoneRight, freeTiles);
+                TryAddTile(center + 2 - SizeX, zoneRight, freeTiles);
+                TryAddTile(center + 2 + SizeX, zoneRight, freeTiles);
             }
             CalculateClouds(freeTiles);
             Reveal(freeTiles);
@@ -751,28 +744,28 @@ namespace WestModel
         {
             List<MapTile> freeTiles = new List<MapTile>();
             int center = SizeX * CenterY + CenterX;
-            var CurrentZone = Logic.MapLogic.UndergroundZones [RevealGroupId % 4];
-            for (int i = CurrentZone.Left; i < CurrentZone.Right; i++) {
-                TryAddTile(center + i * SizeX - 2, CurrentZone.Left, freeTiles, 1, ponyLevel);
-                TryAddTile(center + i * SizeX - 1, CurrentZone.Left, freeTiles, 1, ponyLevel);
-                TryAddTile(center + i * SizeX + 1, CurrentZone.Left, freeTiles, 1, ponyLevel);
-                TryAddTile(center + i * SizeX + 2, CurrentZone.Left, freeTiles, 1, ponyLevel);
+            var currentZone = Logic.MapLogic.UndergroundZones [RevealGroupId % 4];
+            for (int i = currentZone.Left; i < currentZone.Right; i++) {
+                TryAddTile(center + i * SizeX - 2, currentZone.Left, freeTiles, 1, ponyLevel);
+                TryAddTile(center + i * SizeX - 1, currentZone.Left, freeTiles, 1, ponyLevel);
+                TryAddTile(center + i * SizeX + 1, currentZone.Left, freeTiles, 1, ponyLevel);
+                TryAddTile(center + i * SizeX + 2, currentZone.Left, freeTiles, 1, ponyLevel);
             }
-            for (int i = CurrentZone.Left + 1; i < CurrentZone.Right - 1; i++) {
-                TryAddTile(center + SizeX * (CurrentZone.Left - 2) + i, CurrentZone.Left, freeTiles, 1, ponyLevel);
-                TryAddTile(center + SizeX * (CurrentZone.Left - 1) + i, CurrentZone.Left, freeTiles, 1, ponyLevel);
-                TryAddTile(center + SizeX * (CurrentZone.Right + 1) + i, CurrentZone.Left, freeTiles, 1, ponyLevel);
-                TryAddTile(center + SizeX * (CurrentZone.Right + 2) + i, CurrentZone.Left, freeTiles, 1, ponyLevel);
+            for (int i = currentZone.Left + 1; i < currentZone.Right - 1; i++) {
+                TryAddTile(center + SizeX * (currentZone.Left - 2) + i, currentZone.Left, freeTiles, 1, ponyLevel);
+                TryAddTile(center + SizeX * (currentZone.Left - 1) + i, currentZone.Left, freeTiles, 1, ponyLevel);
+                TryAddTile(center + SizeX * (currentZone.Right + 1) + i, currentZone.Left, freeTiles, 1, ponyLevel);
+                TryAddTile(center + SizeX * (currentZone.Right + 2) + i, currentZone.Left, freeTiles, 1, ponyLevel);
             }
-            int total = RevealedAtOneTime - 4 * (CurrentZone.Right - CurrentZone.Left - 1);
+            int total = RevealedAtOneTime - 4 * (currentZone.Right - currentZone.Left - 1);
             for (int current = 0; current < total;) {
-                int numX = random.Next(CurrentZone.Left + 1, CurrentZone.Right - 1);
-                int numY = random.Next(CurrentZone.Left + 1, CurrentZone.Right - 1);
-                TryAddTile(center + SizeX * numX + numY, CurrentZone.Left, freeTiles, 1, ponyLevel);
+                int offsetY = random.Next(currentZone.Left + 1, currentZone.Right - 1);
+                int offsetX = random.Next(currentZone.Left + 1, currentZone.Right - 1);
+                TryAddTile(center + SizeX * offsetY + offsetX, currentZone.Left, freeTiles, 1, ponyLevel);
                 current++;
             }
-            for (int i = CurrentZone.Left + 1; i < CurrentZone.Right - 2; i++) {
-                int width = CurrentZone.Right - CurrentZone.Left - 2, start = Math.Min((i - CurrentZone.Left - 1) * width, freeTiles.Count);
+            for (int i = currentZone.Left + 1; i < currentZone.Right - 2; i++) {
+                int width = currentZone.Right - currentZone.Left - 2, start = Math.Min((i - currentZone.Left - 1) * width, freeTiles.Count);
                 CalculateClouds(freeTiles.GetRange(start, Math.Min(width, freeTiles.Count - start)));
             }
             Reveal(freeTiles);
@@ -814,8 +807,7 @@ namespace WestModel
             if (x >= SizeX || x < 0 || y >= SizeY || y < 0) {
                 return;
             }
-            var mapIndex = SizeX * y + x;
-            if (usedSpawnPoints.Contains(mapIndex)) {
+            if (usedSpawnPoints.Contains(index)) {
 
                 if (revealGroupId == -1) {
                     Diagnostics.Assertion.AlwaysAssert(mapTileArray[x, y].RevealGroupId != -1,
@@ -843,7 +835,7 @@ namespace WestModel
 
         public override void Start()
         {
-            TileRetaken = false;
+            tileRetaken = false;
             InitMap();
             Initialized = true;
         }
@@ -888,7 +880,7 @@ namespace WestModel
             }
             if (rewardModels == null) {
                 rewardModels = new ModelList<RewardModel>();
-                rewardModels.changeHandler += Handlechange;
+                rewardModels.changeHandler += HandleRewardChange;
             }
             if (usedSpawnPoints == null) {
                 usedSpawnPoints = new List<int> ();

@@ -8,7 +8,7 @@ namespace WestModel
     {
         public delegate void TileTypeChange(MapTileType type, MapTileType old);
 
-        private MapTile.TileTypeChange tileTypeChange;
+        private TileTypeChange tileTypeChange;
 
         private MapTileType tileType;
 
@@ -265,7 +265,7 @@ namespace WestModel
             this.mapModel = mapModel;
         }
 
-        public void SetTileTypeChangeHandler(MapTile.TileTypeChange handler)
+        public void SetTileTypeChangeHandler(TileTypeChange handler)
         {
             tileTypeChange = handler;
         }
@@ -328,9 +328,9 @@ namespace WestModel
             missionId = "NONE";
             mapModel.MapTileArray [(int)locX, (int)locY] = this;
             int index = mapModel.UsedSpawnPoints.IndexOf(((int)locY) * mapModel.SizeX + ((int)locX));
-            int offSet = (int)(TimeUtils.CurrentTime - lastUpdated);
+            int offset = (int)(TimeUtils.CurrentTime - lastUpdated);
             while (mapModel.RespawnedTiles.Count <= index) mapModel.RespawnedTiles.Add(0);
-            mapModel.RespawnedTiles[index] = TimeUtils.CurrentTime + 20 * 60 - offSet;
+            mapModel.RespawnedTiles[index] = TimeUtils.CurrentTime + 20 * 60 - offset;
             ChangeTimeStamp = TimeUtils.CurrentTime;
             tileType = MapTileType.PlayerOpponent;
         }

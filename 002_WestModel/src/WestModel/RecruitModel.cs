@@ -251,12 +251,12 @@ namespace WestModel
 
         protected void DrawCards()
         {
-            int num;
+            int count;
             DeckName deckName;
             if (!extraCardDrawn && !Player.Town.InRaid && Player.Alliance != null && Player.Alliance.ExtraCardDrawing)
             {
                 extraCardDrawn = true;
-                num = drawCount;
+                count = drawCount;
                 deckName = this.deckName;
             } 
             else
@@ -264,17 +264,16 @@ namespace WestModel
                 return;
             }
 
-            DeckName deckName2 = deckName;
-            if (deckName2 != DeckName.EpicDeck)
+            if (deckName != DeckName.EpicDeck)
             {
-                if (deckName2 == DeckName.LegendaryDeck)
+                if (deckName == DeckName.LegendaryDeck)
                 {
-                    Player.CardAttributes.TotalDrawnCardsLegendary += num;
+                    Player.CardAttributes.TotalDrawnCardsLegendary += count;
                 }
             }
             else
             {
-                Player.CardAttributes.TotalDrawnCardsEpic += num;
+                Player.CardAttributes.TotalDrawnCardsEpic += count;
             }
         }
 

@@ -537,14 +537,14 @@ namespace WestModel
 
                 if (c.Troop.Target != null && c != null)
                 {
-                    var characterModel = ((CharacterModel)c).Troop;
+                    var troop = c.Troop;
                     
-                    if (characterModel.Target != null)
+                    if (troop.Target != null)
                     {
-                        characterModel.Target.TheoreticalPopulations--;
+                        troop.Target.TheoreticalPopulations--;
                     }
 
-                    ((CharacterModel)c).SetState(state);
+                    c.SetState(state);
                 }
             }
         }
