@@ -5,7 +5,7 @@ using Xunit;
 
 public class CommandTests
 {
-    // Job 12: a command built on the player the dev start sets up changes that player.
+    // A command built on the player the dev start sets up changes that player.
     [Fact]
     public void CommandsApplyToTheBootstrappedPlayer()
     {

@@ -3,7 +3,7 @@ using System.Linq;
 using WestModel;
 using Xunit;
 
-// Job 10: the world map (MapModel, MapTile) on 4x4 maps, the size its fixed spawn points are laid out for.
+// The world map (MapModel, MapTile) on 4x4 maps, the size its fixed spawn points are laid out for.
 public class MapModelTests
 {
     private readonly List<MapTile> revealed = new List<MapTile>();

@@ -4,7 +4,7 @@ using UnityEngine;
 using WestModel;
 using Xunit;
 
-// Jobs 2 and 3: the recruit screen, opened as RecruitIndicator opens it, and the recruit reveal.
+// The recruit screen, opened as RecruitIndicator opens it, and the recruit reveal.
 public class RecruitScreenTests
 {
     static GUIMain gui;
@@ -85,7 +85,7 @@ public class RecruitScreenTests
         shop.Close(false);
         Recruit.GetData<IntData>("pondDrawCount").Number = DrillModel.PREMIUM_DRAWS_FROM;
         Click(screen.clickableDrawMore);
-        Assert.Equal((100, StateManager.StartingDiamonds - DrillModel.DRAW_MORE_PRICES[3]), (Player.Coins.Value, Player.Diamonds.Value));
+        Assert.Equal((100, StateManager.StartingDiamonds - DrillModel.DRAW_MORE_PRICES[DrillModel.PREMIUM_DRAWS_FROM]), (Player.Coins.Value, Player.Diamonds.Value));
         Assert.Equal(DrillDecks.MAX_DRAW_MORE - DrillModel.PREMIUM_DRAWS_FROM - 1, Recruit.GetDecks().DrawsLeft);
         Assert.False(shop.IsOpen);
 

@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// The settings menu (job 4) in a GUI root, opened by GUIMain, its buttons wired by handler name as in the editor.
+// The settings menu in a GUI root, opened by GUIMain, its buttons wired by handler name as in the editor.
 public class SettingsMenuTests : IDisposable
 {
     SettingsMenu menu;

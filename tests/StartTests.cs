@@ -3,7 +3,7 @@ using UnityEngine;
 using WestModel;
 using Xunit;
 
-// Job 1: the dev scene starts the game; DevStartup boots the model and opens its OpenOnClick screen.
+// The dev scene starts the game; DevStartup boots the model and opens its OpenOnClick screen.
 public class StartTests
 {
     [Fact]

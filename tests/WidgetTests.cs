@@ -3,7 +3,7 @@ using UnityEngine;
 using WestModel;
 using Xunit;
 
-// Jobs 5-9: replay end, deploy animation, shop cards, small widgets and scene helpers, run in the engine stand-in.
+// Replay end, deploy animation, shop cards, small widgets and scene helpers, run in the engine stand-in.
 public class WidgetTests
 {
     static GUIMain Gui()
