@@ -53,7 +53,7 @@ public static class Program
         return EngineLoop.Exceptions.Count == 0 ? 0 : 1;
     }
 
-    // What the recruit screen's prefab holds beyond its fields (the recruit screen tests build it the same way).
+    // What the recruit screen's prefab holds beyond its fields (the recruit screen tests call it too).
     public static void RecruitPrefab(RecruitChoose screen)
     {
         Child(screen.ExplosionStill, "Still");

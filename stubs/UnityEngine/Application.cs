@@ -5,8 +5,7 @@ namespace UnityEngine
 {
     public static class Application
     {
-        // Settable here so that a test can take the platform-dependent branches.
-        public static RuntimePlatform platform { get; set; } = RuntimePlatform.LinuxPlayer;
+        public static RuntimePlatform platform { get; } = RuntimePlatform.LinuxPlayer;
         public static void OpenURL(string url) => Console.WriteLine("OpenURL: " + url);
     }
 

@@ -28,6 +28,5 @@ namespace UnityEngine
                 if (c.owner == this && c.routine == routine) c.done = true;
             EngineLoop.coroutines.RemoveAll(c => c.done);
         }
-
     }
 }

@@ -6,7 +6,6 @@ namespace UnityEngine
     public class Renderer : Component
     {
         Material m_material;
-        public bool enabled { get; set; } = true;
         public string sortingLayerName { get; set; } = "Default";
         public Material material { get { return m_material ?? (m_material = new Material()); } set { m_material = value; } }
     }

@@ -5,7 +5,6 @@ namespace UnityEngine
     {
         static double now, real;
 
-        public static float time => (float)now;
         public static double timeAsDouble => now;
         public static float deltaTime { get; private set; }
         public static float unscaledDeltaTime { get; private set; }
