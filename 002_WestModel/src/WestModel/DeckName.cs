@@ -1,5 +1,6 @@
 /*
- * Deck names from Basic up to two premium decks; None is zero.
+ * Deck names from Basic up to two premium decks, then the rarity decks, the two shards and spDeck;
+ * None is zero.
  */
 namespace WestModel
 {

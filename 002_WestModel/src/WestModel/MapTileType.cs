@@ -1,6 +1,6 @@
 /*
  * Kinds of map tile, from home and unrevealed tiles to neutral, own and outlaw tiles, then Empty,
- * Unused and Diamond.
+ * Unused, Diamond, Instant, PvEMission, Random and Train.
  */
 namespace WestModel
 {
