@@ -138,9 +138,9 @@ public partial class RecruitChoose : GUIController
 
     protected override void Start()
     {
-        drillModel = (WestModel.DrillModel)BaseModel.GetModelObject("drill");
-        recruitModel = (WestModel.RecruitModel)BaseModel.GetModelObject("recruit");
-        townModel = (WestModel.TownModel)BaseModel.GetModelObject("town");
+        drillModel = (WestModel.DrillModel)StateManager.instance.Model.GetModelObject("drill");
+        recruitModel = (WestModel.RecruitModel)StateManager.instance.Model.GetModelObject("recruit");
+        townModel = (WestModel.TownModel)StateManager.instance.Model.GetModelObject("town");
 
         currentDrawStage = recruitModel.HasInitialDrawHappened ? DrawStage.Select : DrawStage.ExtraDrawsOpen;
 
@@ -210,10 +210,10 @@ public partial class RecruitChoose : GUIController
         RecruitCamera.enabled = true;
         Recruit3DCamera.enabled = true;
 
-        recruitModel.GetModel().Subscribe(HandleRecruitChanged);
+        recruitModel.Subscribe(HandleRecruitChanged);
         townModel.Subscribe(HandleTownChanged);
         EventHandler.Global.AddTarget(this);
-        Stage stage = (Stage)BaseModel.GetModelObject("stage");
+        Stage stage = (Stage)StateManager.instance.Model.GetModelObject("stage");
         stage.StoreRecruitLayout();
 
         GUIMain.Instance.SaloonCards.gameObject.SetActive(false);
@@ -245,11 +245,9 @@ public partial class RecruitChoose : GUIController
             recruitModel.ClosedDuringCooldown = false;
         }
 
-        bool ScheduleUpdate = false;
+        bool scheduleUpdate = recruitModel.HasInitialDrawHappened && currentDrawStage == DrawStage.ExtraDrawsOpen;
 
-        ScheduleUpdate = recruitModel.HasInitialDrawHappened && currentDrawStage == DrawStage.ExtraDrawsOpen;
-
-        if (ScheduleUpdate)
+        if (scheduleUpdate)
             StartCoroutine(ScheduleOnDecksLoaded());
 
         UpdateLabels();
@@ -286,13 +284,13 @@ public partial class RecruitChoose : GUIController
     {
         RecruitCamera.enabled = false;
         Recruit3DCamera.enabled = false;
-        Stage stage = (Stage)BaseModel.GetModelObject("stage");
+        Stage stage = (Stage)StateManager.instance.Model.GetModelObject("stage");
         stage.RestoreLayout("RecruitChoose");
 
         GUIMain.Instance.SaloonCards.gameObject.SetActive(true);
         GUIMain.Instance.SaloonButton.gameObject.SetActive(recruitModel.HasInitialDrawHappened);
         HighlightsController.Instance.HighlightReplay();
-        recruitModel.GetModel().Unsubscribe(HandleRecruitChanged);
+        recruitModel.Unsubscribe(HandleRecruitChanged);
         UIOrientationListener.RemoveFunctionOnOrientationChange(HandleOnOrientationChange);
     }
 
@@ -372,8 +370,8 @@ public partial class RecruitChoose : GUIController
     public void OnDestroy()
     {
         EventHandler.Global.RemoveTarget(this);
-        BaseModel.GetModelObject("recruit").Unsubscribe(HandleRecruitChanged);
-        BaseModel.GetModelObject("town").Unsubscribe(HandleTownChanged);
+        StateManager.instance.Model.GetModelObject("recruit").Unsubscribe(HandleRecruitChanged);
+        StateManager.instance.Model.GetModelObject("town").Unsubscribe(HandleTownChanged);
         if (decks != null)
             foreach (CardBox box in decks)
             {
@@ -386,7 +384,7 @@ public partial class RecruitChoose : GUIController
             }
     }
 
-    public void HandleOnOrientationChange(ScreenOrientation changed, object args)
+    public void HandleOnOrientationChange(ScreenOrientation orientation, object args)
     {
         SetDeckAnim();
         SetUpView();
@@ -719,7 +717,7 @@ public partial class RecruitChoose : GUIController
 
     private void UpdateSelectCards()
     {
-        float halfWidth = (CardContainer.transform.childCount - 1) / (float)2;
+        float halfWidth = (CardContainer.transform.childCount - 1) / 2f;
 
         foreach (Transform child in CardContainer.transform)
         {
@@ -755,7 +753,7 @@ public partial class RecruitChoose : GUIController
     private void UpdateDrawnCards()
     {
         int childCount = DrawnCardAnchor.transform.childCount;
-        float halfwidth = (childCount - 1) / (float)2;
+        float halfwidth = (childCount - 1) / 2f;
         int width;
 
         if (UIOrientationListener.CurrentOrientation == ScreenOrientation.LandscapeLeft || UIOrientationListener.CurrentOrientation == ScreenOrientation.LandscapeRight)
@@ -796,7 +794,7 @@ public partial class RecruitChoose : GUIController
     private void UpdateDrawMoreCards()
     {
         int childCount = DrawnCardAnchor.transform.childCount;
-        float halfwidth = (childCount - 1) / (float)2;
+        float halfwidth = (childCount - 1) / 2f;
         int width;
 
         if (UIOrientationListener.CurrentOrientation == ScreenOrientation.LandscapeLeft || UIOrientationListener.CurrentOrientation == ScreenOrientation.LandscapeRight)
@@ -982,11 +980,10 @@ public partial class RecruitChoose : GUIController
 
         CreateCards(true);
 
-        Anchor anchor = DrawnCardAnchor;
-        anchor.UpdateAnchor(false);
+        DrawnCardAnchor.UpdateAnchor(false);
 
         PaymentManager paymentManager = new PaymentManager();
-        int price = (int)drillModel.GetCurrentPrice();
+        int price = drillModel.GetCurrentPrice();
         WestModel.GameEconomyData data;
 
         if (drillModel.IsNextDrawPremium())
@@ -1020,7 +1017,7 @@ public partial class RecruitChoose : GUIController
         {
             recruitModel.RefreshCardsInventory(drillModel.GetCardsPool());
             drillDecks.RefillCards();
-            SavesCards();
+            SaveDrawnCards();
             StartCoroutine(ScheduleExtraDraws());
         }
         else
@@ -1038,7 +1035,7 @@ public partial class RecruitChoose : GUIController
 
         currentDrawStage = DrawStage.Redeem;
 
-        DailyMission missionModel = (DailyMission)BaseModel.GetModelObject("dailyMission");
+        DailyMission missionModel = (DailyMission)StateManager.instance.Model.GetModelObject("dailyMission");
         if (missionModel.CurrentMission != null && missionModel.CurrentMission.Type.Equals("DrawRecruit"))
             missionModel.AddMissionCompleteByCategory(missionModel.CurrentMission.Category);
 
@@ -1136,7 +1133,7 @@ public partial class RecruitChoose : GUIController
 
         if (BoosterBanner == null)
         {
-            BoosterBanner = (GameObject.Instantiate(BoosterBannerPrefab) as GameObject).GetComponent<BoosterBanner>() as BoosterBanner;
+            BoosterBanner = (GameObject.Instantiate(BoosterBannerPrefab) as GameObject).GetComponent<BoosterBanner>();
         }
     }
 
@@ -1175,10 +1172,7 @@ public partial class RecruitChoose : GUIController
 
     private void HandleCardClick(GUIEventTarget target)
     {
-        RecruitCard card = null;
-        GameObject cardObject = null;
-
-        cardObject = target.gameObject;
+        GameObject cardObject = target.gameObject;
 
         if (cardObject.name.Contains("RecruitImageBody"))
         {
@@ -1187,7 +1181,7 @@ public partial class RecruitChoose : GUIController
 
         if (cardObject.name.Contains("Card"))
         {
-            card = UIObjectBridge.Instance.GetCardFromButton(target, drawnCards);
+            RecruitCard card = UIObjectBridge.Instance.GetCardFromButton(target, drawnCards);
 
             if (card != null)
                 card.FlipCard();
@@ -1302,7 +1296,7 @@ public partial class RecruitChoose : GUIController
     IEnumerator RedrawCards()
     {
         recruitModel.RefreshCardsInventory(drillDecks.CardsUsed);
-        SavesCards();
+        SaveDrawnCards();
 
         yield return new WaitForSeconds(0.1f);
 

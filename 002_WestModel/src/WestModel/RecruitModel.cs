@@ -277,11 +277,6 @@ namespace WestModel
             }
         }
 
-        public ModelObject GetModel()
-        {
-            return this;
-        }
-
         public DrillDecks GetDecks()
         {
             return drillDecks ?? (drillDecks = new DrillDecks(this));
