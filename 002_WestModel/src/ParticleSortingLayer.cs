@@ -9,8 +9,6 @@ public class ParticleSortingLayer : MonoBehaviour
     void Start()
     {
 
-        Renderer _thisRenderer = GetComponent<Renderer>();
-
-        _thisRenderer.sortingLayerName = SortingLayer;
+        GetComponent<Renderer>().sortingLayerName = SortingLayer;
     }
 }

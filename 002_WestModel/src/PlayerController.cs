@@ -11,13 +11,13 @@ public class PlayerController
 
 	public Vector2 CameraOffset;
 
-	public void OnSwipe(Vector2 d)
+	public void OnSwipe(Vector2 delta)
 	{
-		CameraOffset = new Vector2(CameraOffset.x + d.x, CameraOffset.y + d.y);
+		CameraOffset = new Vector2(CameraOffset.x + delta.x, CameraOffset.y + delta.y);
 	}
 
-	public void OnUnSwipe(Vector2 d)
+	public void OnUnSwipe(Vector2 delta)
 	{
-		CameraOffset = new Vector2(CameraOffset.x - d.x, CameraOffset.y - d.y);
+		CameraOffset = new Vector2(CameraOffset.x - delta.x, CameraOffset.y - delta.y);
 	}
 }

@@ -45,11 +45,11 @@ public class RecruitReveal : GUIController
 
         if (GUIMain.AllowGameTouches)
         {
-            GameObject pumpkinHouse0 = GameObject.Find("PumpkinHouse");
+            GameObject pumpkinHouse = GameObject.Find("PumpkinHouse");
 
-            if (pumpkinHouse0 != null)
+            if (pumpkinHouse != null)
             {
-                Anchor anchor = pumpkinHouse0.GetComponentInChildren<Anchor>();
+                Anchor anchor = pumpkinHouse.GetComponentInChildren<Anchor>();
                 anchor.posX = 0.85f;
                 anchor.posY = 0.85f;
                 anchor.UpdateAnchor(false);

@@ -11,9 +11,9 @@ public class ReplayFrame : MonoBehaviour
 
     public void SetSize()
     {
-        int wdt = Camera.main.gameObject.GetComponent<Camera>().pixelWidth;
-        int hgt = Camera.main.gameObject.GetComponent<Camera>().pixelHeight;
+        int width = Camera.main.pixelWidth;
+        int height = Camera.main.pixelHeight;
 
-        frame.SetRect(0, 0, wdt, hgt);
+        frame.SetRect(0, 0, width, height);
     }
 }

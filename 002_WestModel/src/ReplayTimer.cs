@@ -31,9 +31,9 @@ public class ReplayTimer : MonoBehaviour
 	{
 		if (is_enabled)
 		{
-            TimeSpan MissionTime = TimeSpan.FromMilliseconds(Constants.REPLAY_COMPLETE_DELAY - TimeUtil.dt_real_since_start);
+            TimeSpan timeLeft = TimeSpan.FromMilliseconds(Constants.REPLAY_COMPLETE_DELAY - TimeUtil.dt_real_since_start);
 
-            ReplayTimerSeconds.text = MissionTime.Seconds.ToString();
+            ReplayTimerSeconds.text = timeLeft.Seconds.ToString();
 		}
 	}
 }

@@ -10,8 +10,7 @@ public class SaloonDrawTimer : MonoBehaviour
 
     public void SetCollider(bool enable)
     {
-        BoxCollider col = gameObject.GetComponent<BoxCollider>();
-        col.enabled = enable;
+        gameObject.GetComponent<BoxCollider>().enabled = enable;
     }
 
     public void Update()

@@ -196,7 +196,7 @@ public class SettingsMenu : PopupController
             helpNotification.ResetElements();
         }
 
-        GUIMain.Instance.MenuTab.HistoricGUI = "settingsMenu";;
+        GUIMain.Instance.MenuTab.HistoricGUI = "settingsMenu";
         GUIMain.Instance.ShowGUI("helpItems", false);
     }
 

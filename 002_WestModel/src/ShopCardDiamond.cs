@@ -16,10 +16,8 @@ public class ShopCardDiamond : MonoBehaviour
     {
         this.amount = amount;
 
-        string bgSprite = spriteName;
-
-        topicName.text = Localizer.Localize(bgSprite + "_name");
-        diamondSprite.spriteName = (bgSprite + "_stack");
+        topicName.text = Localizer.Localize(spriteName + "_name");
+        diamondSprite.spriteName = spriteName + "_stack";
         diamondAmount.text = amount.ToString();
         amountCost.text = product.localizedPriceWithCurrency;
     }

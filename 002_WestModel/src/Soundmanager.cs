@@ -11,8 +11,6 @@ public class Soundmanager
         get { return instance ?? (instance = new Soundmanager()); }
     }
 
-    public SoundMap.SOUND? LastSound { get; private set; }
-
     public bool isSoundOn()
     {
         return soundOn;
@@ -37,7 +35,6 @@ public class Soundmanager
     {
         if (!soundOn)
             return;
-        LastSound = sound;
         Debug.Log("Sound: " + sound);
     }
 }

@@ -37,7 +37,7 @@ public class StateManager
         player.Coins = new CurrencyModel(CurrencyType.Coins) { Value = StartingCoins };
         player.Goods = new CurrencyModel(CurrencyType.Goods) { Value = StartingGoods };
         player.Diamonds = new CurrencyModel(CurrencyType.Diamonds) { Value = StartingDiamonds };
-        TownModel town = player.Town ?? new TownModel();
+        TownModel town = new TownModel();
         player.Town = town;
         RecruitModel recruit = new RecruitModel { CurrentDeckType = DeckName.CommonDeck };
         recruit.SetPlayer(player);

@@ -43,7 +43,7 @@ public class VideoWagonUI : PopupController
     {
         this.UpdateVisibles();
         this.scaleTweener = this.FrameEffect.GetComponent<TweenScale>();
-        EventDelegate.Add(this.scaleTweener.onFinished, new EventDelegate.Callback(this.ScaleFinished));
+        EventDelegate.Add(this.scaleTweener.onFinished, this.ScaleFinished);
     }
 
     protected override void OnClose()
@@ -87,17 +87,17 @@ public class VideoWagonUI : PopupController
     {
         if (this.isPlaying)
         {
-            float num = Time.realtimeSinceStartup - this.playStartTime;
-            float num2 = 1f - (this.FadeOutTime - num) / this.FadeOutTime;
-            if (num2 <= 0f)
+            float elapsed = Time.realtimeSinceStartup - this.playStartTime;
+            float alpha = 1f - (this.FadeOutTime - elapsed) / this.FadeOutTime;
+            if (alpha <= 0f)
             {
-                num2 = 0f;
+                alpha = 0f;
             }
             NGUITools.SetActiveSelf(this.VisibleAfterShow, true);
-            UIWidget[] componentsInChildren = this.VisibleAfterShow.GetComponentsInChildren<UIWidget>(true);
-            for (int i = 0; i < componentsInChildren.Length; i++)
+            UIWidget[] widgets = this.VisibleAfterShow.GetComponentsInChildren<UIWidget>(true);
+            for (int i = 0; i < widgets.Length; i++)
             {
-                componentsInChildren[i].alpha = num2;
+                widgets[i].alpha = alpha;
             }
         }
     }
