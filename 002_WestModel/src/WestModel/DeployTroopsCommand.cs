@@ -2,7 +2,7 @@ namespace WestModel
 {
 	public class DeployTroopsCommand : BaseModel.ModelCommand
 	{
-		private GridPosition gridPosition = new GridPosition(-1, -1);
+		private GridPosition gridPosition = GridPosition.Invalid;
 		private string cardId = null;
 		private bool attacker = false;
 

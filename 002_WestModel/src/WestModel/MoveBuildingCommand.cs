@@ -2,7 +2,7 @@ namespace WestModel
 {
     public class MoveBuildingCommand : BaseModel.ModelCommand
     {
-        private GridPosition gridPosition = new GridPosition(-1, -1);
+        private GridPosition gridPosition = GridPosition.Invalid;
 
 
         public MoveBuildingCommand()

@@ -2,7 +2,7 @@ namespace WestModel
 {
     public class SpawnCharacterCommand : BaseModel.ModelCommand
     {
-        private GridPosition gridPosition = new GridPosition(-1, -1);
+        private GridPosition gridPosition = GridPosition.Invalid;
         private CharacterType characterType = CharacterType.None;
         private int level = -1;
         private bool attacker = false;
